@@ -1038,7 +1038,11 @@ public class GUIManager : MonoBehaviour {
 			StartCoroutine(CheckForMatches());
 		} else {
 			ShowGUI(GameState.DayOffOpening);
-			StartCoroutine(HideGUITimer(GameState.DayOffMenu, 2.0f));
+			bool footzap = System.Array.IndexOf(dataManager.footzapWeeks, dataManager.Week()) >= 0;
+			bool footinder = System.Array.IndexOf(dataManager.footinderWeeks, dataManager.Week()) >= 0;
+			if(footzap) FootzapInit();
+			if(footzap || footinder) gameStateNext = GameState.DayOffMenu;
+			StartCoroutine(HideGUITimer(footzap ? GameState.Footzap : footinder ? GameState.Footinder : GameState.DayOffMenu, 2.0f));
 		}
 
 		Camera.main.gameObject.GetComponent<Animator>().SetTrigger("CameraFlyA");
@@ -1197,7 +1201,8 @@ public class GUIManager : MonoBehaviour {
 		string[] NewsC = new string[] {"match","player",playerResult,"x","x"};
 
 		PrintNewspapper(NewsA, NewsB, NewsC);
-		ShowGUI(GameState.Newspapper);
+		if(System.Array.IndexOf(dataManager.interviewWeeks, dataManager.Week()) >= 0) gameManager.InterviewDay();
+		else ShowGUI(GameState.Newspapper);
 	}
 
 	public void RelationsAdvance(){
