@@ -234,8 +234,6 @@ public static class Scene {
 		}
 		Game.characterBehaviourHome = Game.HomeTeam[3].GetComponent<SoccerPlayerBehaviour>();
 		Game.characterBehaviourAway = Game.AwayTeam[3].GetComponent<SoccerPlayerBehaviour>();
-		Game.HomeLeft = Game.HomeTeam[4]; Game.HomeRight = Game.HomeTeam[5];
-		Game.AwayLeft = Game.AwayTeam[4]; Game.AwayRight = Game.AwayTeam[5];
 		Gui.JoysticObjectHome.AddComponent<ETCDPad>().controller = Game.HomeTeam[3].GetComponent<CharacterController>();
 		Gui.JoysticObjectAway.AddComponent<ETCDPad>().controller = Game.AwayTeam[3].GetComponent<CharacterController>();
 		Gui.JoysticObjectHome.SetActive(false);
@@ -266,8 +264,8 @@ public static class Scene {
 			cc.radius = 0.4f;
 			cc.height = 1.8f;
 			cc.center = new Vector3(0f, 0.9f, 0f);
-			// The marker under the player: on the player itself, as GameManager looks it up while
-			// the pitch is off.
+			// The marker at the player's feet sits on the player itself: GameManager looks it up while
+			// the pitch is off, when a lookup reaches the object itself but not its children.
 			team[i].AddComponent<ParticleSystem>();
 			GameObject model = Obj(side + i + "Model", team[i], Vector3.zero);
 			model.AddComponent<Animator>();
@@ -329,7 +327,7 @@ public static class Scene {
 	}
 
 	// Ten levels per drill; a level's distances grow with it. The character starts at the level's
-	// origin facing north (+z, the stick's right); targets lie north of it.
+	// origin; the goal, the teammate and the opponent lie north of it (+z, the stick's right).
 	static void BuildTraining() {
 		GameObject ground = Obj("TrainingGround", null, TrainingGround);
 		Game.TrainingParentObject = ground;
@@ -355,24 +353,23 @@ public static class Scene {
 		Game.trainingBLevels = new GameObject[10];
 		Game.trainingCLevels = new GameObject[10];
 		for (int k = 0; k < 10; k++) {
-			// Drill 0: a launch from the west, then a shot at the goal.
-			Game.trainingALevels[k] = Level(ground, "TrainingA" + k, new Vector3(-6f - k * 0.5f, BallRadius, 0f), new Vector3(0f, 0.5f, 10f + k), Vector3.zero, Vector3.zero);
-			// Drill 1: the ball at the feet, a pass to the teammate.
-			Game.trainingBLevels[k] = Level(ground, "TrainingB" + k, new Vector3(0.9f, BallRadius, 0f), Vector3.zero, new Vector3(0f, 0.5f, 8f + k), Vector3.zero);
-			// Drill 2: the ball at the opponent's feet, facing the character.
-			float z = 4f + k * 0.3f;
-			Game.trainingCLevels[k] = Level(ground, "TrainingC" + k, new Vector3(0f, BallRadius, z - 0.6f), Vector3.zero, Vector3.zero, new Vector3(0f, 0f, z));
+			// Drill 0: a launch from the west, then a shot at the goal; 1: the ball at the feet, a
+			// pass to the teammate; 2: the ball at the opponent's feet, to be won.
+			Game.trainingALevels[k] = Level(ground, "TrainingA", k, new Vector3(-6f - k * 0.5f, BallRadius, 0f));
+			Game.trainingBLevels[k] = Level(ground, "TrainingB", k, new Vector3(0.9f, BallRadius, 0f));
+			Game.trainingCLevels[k] = Level(ground, "TrainingC", k, new Vector3(0f, BallRadius, 3.4f + k * 0.3f));
 		}
 	}
 
-	static GameObject Level(GameObject ground, string name, Vector3 ball, Vector3 goal, Vector3 mate, Vector3 opponent) {
+	static GameObject Level(GameObject ground, string drill, int k, Vector3 ball) {
+		string name = drill + k;
 		GameObject go = Obj(name, ground, Vector3.zero);
 		TrainingLevel level = go.AddComponent<TrainingLevel>();
 		level.characterStartPoint = Obj(name + "Character", go, Vector3.zero);
 		level.ballStartPoint = Obj(name + "Ball", go, ball);
-		if (goal != Vector3.zero) level.goalObject = Obj(name + "Goal", go, goal);
-		if (mate != Vector3.zero) level.teammateObject = Obj(name + "Teammate", go, mate);
-		if (opponent != Vector3.zero) level.opponentObject = Obj(name + "Opponent", go, opponent);
+		level.goalObject = Obj(name + "Goal", go, new Vector3(0f, 0.5f, 12f + k));
+		level.teammateObject = Obj(name + "Teammate", go, new Vector3(-4f, 0.5f, 7f + k));
+		level.opponentObject = Obj(name + "Opponent", go, new Vector3(0f, 0f, 4f + k * 0.3f));
 		return go;
 	}
 

@@ -1068,30 +1068,10 @@ public class GameManager : MonoBehaviour {
             CupBonus = CupBonus,
             WorldBonus = WorldBonus
         });
-        // Two offers come from the league at LeagueContractID[2], using the first and second teams
-        // in TeamContractCID.
         TeamName = dataManager.Teams((int)(LeagueContractID[2]))[(int)(TeamContractCID[0])].TeamName;
         TeamID = dataManager.Teams((int)(LeagueContractID[2]))[(int)(TeamContractCID[0])].TeamID;
         LeagueID = LeagueContractID[2];
         LeagueName = dataManager.Leagues()[LeagueContractID[2]].LeagueName; ContractInfos.Add(new ContractInfo {
-        TeamName = TeamName,
-        TeamID = TeamID,
-        LeagueID = LeagueID,
-        LeagueName = LeagueName,
-        Salary = salary,
-            GoalBonus = GoalBonus,
-            WinBonus = WinBonus,
-            DefenseBonus = DefenseBonus,
-            LeagueBonus = LeagueBonus,
-            CupBonus = CupBonus,
-            WorldBonus = WorldBonus
-        });
-        TeamName = dataManager.Teams((int)(LeagueContractID[2]))[(int)(TeamContractCID[1])].TeamName;
-        TeamID = dataManager.Teams((int)(LeagueContractID[2]))[(int)(TeamContractCID[1])].TeamID;
-        LeagueID = LeagueContractID[2];
-        LeagueName = dataManager.Leagues()[LeagueContractID[2]].LeagueName; 
-
-    ContractInfos.Add(new ContractInfo {
         TeamName = TeamName,
         TeamID = TeamID,
         LeagueID = LeagueID,

@@ -1,0 +1,35 @@
+// Runs a job as the example does: an empty PlayerPrefs, a fresh scene from the example's own
+// Scene class, button presses followed by 2 s of game time. The game keeps static state, so the
+// tests run one at a time.
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public static class Play
+{
+    public static void Start(int seed = 1)
+    {
+        PlayerPrefs.DeleteAll();
+        Random.InitState(seed);
+        Scene.Build();
+        Host.Run(1f);
+    }
+
+    public static bool Press(ClickType button)
+    {
+        bool pressed = Scene.Press(button);
+        Host.Run(2f);
+        return pressed;
+    }
+
+    // A new career signed with a club of the league, on the first competition day.
+    public static void Career(int league = 3)
+    {
+        Press(ClickType.NewGame);
+        Press(ClickType.TeamSelection);
+        Press((ClickType)System.Enum.Parse(typeof(ClickType), "SelectLeague" + league));
+        Press(ClickType.AcceptContract);
+        Host.Run(3f);
+    }
+}
