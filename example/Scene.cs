@@ -22,6 +22,7 @@ public static class Scene {
 	public static GameObject TrainingBall;
 	public static Camera ViewportCamera;
 	public static Dictionary<ClickType, ClickManager> Buttons = new Dictionary<ClickType, ClickManager>();
+	static ClickManager continueMenu;
 
 	// Sizes of the GUIManager arrays, as the code indexes them.
 	static readonly Dictionary<string, int> sizes = new Dictionary<string, int> {
@@ -88,7 +89,12 @@ public static class Scene {
 			c.clickType = t;
 			Buttons[t] = c;
 		}
-		Gui.ContinueButtonObject = Buttons[ClickType.ContinueGame].GetComponent<Collider>();
+		// The initial menu's Continue is a button of its own (off without a saved game); the
+		// Continue buttons of the career's screens stay on.
+		GameObject menu = Obj("ContinueGameMenu", buttons, Vector3.zero);
+		Gui.ContinueButtonObject = menu.AddComponent<BoxCollider>();
+		continueMenu = menu.AddComponent<ClickManager>();
+		continueMenu.clickType = ClickType.ContinueGame;
 		Gui.FootzapAnswerAOption = Add<UILabel>("FootzapAnswerAOption", Buttons[ClickType.FootzapAnswerA].gameObject);
 		Gui.FootzapAnswerBOption = Add<UILabel>("FootzapAnswerBOption", Buttons[ClickType.FootzapAnswerB].gameObject);
 		Gui.FootzapAnswerCOption = Add<UILabel>("FootzapAnswerCOption", Buttons[ClickType.FootzapAnswerC].gameObject);
@@ -168,11 +174,11 @@ public static class Scene {
 	}
 
 	/// <summary>
-	/// Presses a button as a finger would: nothing happens while its collider is off. Returns
-	/// whether the press went through.
+	/// Presses a button as a finger would (Continue on the initial menu: the menu's own): nothing
+	/// happens while its collider is off. Returns whether the press went through.
 	/// </summary>
 	public static bool Press(ClickType t) {
-		ClickManager b = Buttons[t];
+		ClickManager b = t == ClickType.ContinueGame && Gui.gameState == GameState.InitialMenu ? continueMenu : Buttons[t];
 		if (!b.GetComponent<Collider>().enabled) return false;
 		b.ClickAction();
 		return true;

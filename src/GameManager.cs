@@ -925,6 +925,7 @@ public class GameManager : MonoBehaviour {
     /// </summary>
     public void GenerateContractOffers() {
         ContractInfos.Clear();
+        ContractCount = 0;
         if (dataManager.Week() == 1) {
 
             // Ten random draws from 0 to 9, keeping only ids not already present. The lists are
