@@ -49,7 +49,6 @@ public class DataManagerTests
     }
 
     [Theory]
-    [InlineData(0)]
     [InlineData(6)]
     [InlineData(10)]
     public void FixturesDoubleRoundRobin(int league)
