@@ -363,7 +363,11 @@ public class CareerTests
         Scene.Press(ClickType.NextContract);
         Assert.Equal(offers[0].TeamName, club.text);
         Host.Run(2f);
-        Scene.Press(ClickType.PreviousContract);
+        Play.Press(ClickType.PreviousContract);
+        // Offers made again start from the first, the one shown.
+        Play.Press(ClickType.SelectLeague4);
+        Play.Press(ClickType.PreviousContract);
+        Assert.Equal(offers[2].TeamName, club.text);
         Play.Press(ClickType.AcceptContract);
         Assert.Equal(offers[2].TeamID, Scene.Data.PlayerTeamID());
     }
