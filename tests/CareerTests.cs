@@ -9,23 +9,11 @@ using Xunit;
 
 public class CareerTests
 {
-    static bool Showing(UIPlayTween[] panels)
-    {
-        return panels[0].tweenTarget.activeSelf;
-    }
-
     // The index of the one look showing.
     static int Shown(GameObject[] looks)
     {
         Assert.Single(looks, l => l.activeSelf);
         return System.Array.FindIndex(looks, l => l.activeSelf);
-    }
-
-    static void SetResult(string key, int home, int away)
-    {
-        PlayerPrefs.SetInt(key + "ScoreHome", home);
-        PlayerPrefs.SetInt(key + "ScoreAway", away);
-        PlayerPrefs.SetInt(key + "Played", 1);
     }
 
     // The camera's rect, and its size: the rect's height, as fullSize is 1.
@@ -41,7 +29,7 @@ public class CareerTests
         Play.Start();
         GUIManager gui = Scene.Gui;
         Assert.Equal(GameState.InitialMenu, gui.gameState);
-        Assert.True(Showing(gui.panelsInitialMenu));
+        Assert.True(Play.Showing(gui.panelsInitialMenu));
         // No saved game: Continue is off.
         Assert.False(Play.Press(ClickType.ContinueGame));
         Assert.Equal(GameState.InitialMenu, gui.gameState);
@@ -65,7 +53,7 @@ public class CareerTests
         PlayerPrefs.SetInt("salary", 900);
         PlayerPrefs.SetInt("goals-record", 4);
         PlayerPrefs.SetFloat("energy", 0.1f);
-        SetResult("30", 2, 1);
+        Play.SetResult("30", 2, 1);
         StoreInventory.GiveItem("currency_main", 700);
         Scene.Build();
         Host.Run(1f);
@@ -170,7 +158,7 @@ public class CareerTests
         Assert.Equal(GameState.Championships, gui.gameState);
         Assert.Equal("England", gui.LeagueHeaderLabel.text);
         Assert.Equal("1 - " + dm.Teams(3)[0].TeamName, gui.LeagueStandingTeams[0].text);
-        Assert.False(Showing(gui.panelsNotificationWindow));
+        Assert.False(Play.Showing(gui.panelsNotificationWindow));
         // Week 2 is the world's, where a club other than the league's first has no fixture.
         PlayerPrefs.SetInt("week", 2);
         dm.SetPlayerTeamID(31);
@@ -179,7 +167,7 @@ public class CareerTests
         Assert.Equal(GameState.WorldOpening, gui.gameState);
         Assert.Equal(dm.Leagues()[10].LeagueName, gui.LeagueHeaderLabel.text);
         Assert.Equal(0.7f, dm.PlayerEnergy(), 4);
-        Assert.True(Showing(gui.panelsNotificationWindow));
+        Assert.True(Play.Showing(gui.panelsNotificationWindow));
         Assert.StartsWith("Your team is not participating in this competition.", gui.NotificationWindowMessageLabel.text);
     }
 
@@ -189,9 +177,9 @@ public class CareerTests
         Play.Start();
         Play.Career(3);
         // Results as the week's simulation saves them: league 4's first match, cup 4's first tie.
-        SetResult("40", 3, 1);
-        SetResult("Cup40", 2, 0);
-        SetResult("Cup44", 1, 1);
+        Play.SetResult("40", 3, 1);
+        Play.SetResult("Cup40", 2, 0);
+        Play.SetResult("Cup44", 1, 1);
         GUIManager gui = Scene.Gui;
         DataManager dm = Scene.Data;
         Play.Press(ClickType.Championships);
@@ -232,12 +220,12 @@ public class CareerTests
         GUIManager gui = Scene.Gui;
         Play.Press(ClickType.LanguageSelection);
         Assert.Equal(GameState.LanguageSelection, gui.gameState);
-        Assert.True(Showing(gui.panelsLanguageSelection));
-        Assert.False(Showing(gui.panelsInitialMenu));
+        Assert.True(Play.Showing(gui.panelsLanguageSelection));
+        Assert.False(Play.Showing(gui.panelsInitialMenu));
         Play.Press(ClickType.CloseLanguageSelection);
         Assert.Equal(GameState.InitialMenu, gui.gameState);
-        Assert.False(Showing(gui.panelsLanguageSelection));
-        Assert.True(Showing(gui.panelsInitialMenu));
+        Assert.False(Play.Showing(gui.panelsLanguageSelection));
+        Assert.True(Play.Showing(gui.panelsInitialMenu));
     }
 
     [Fact]
@@ -252,11 +240,11 @@ public class CareerTests
         dm.SetPlayerTeamID(31);
         Play.Press(ClickType.ContinueGame);
         Host.Run(3f);
-        Assert.True(Showing(gui.panelsNotificationWindow));
+        Assert.True(Play.Showing(gui.panelsNotificationWindow));
         Assert.Equal(0f, Time.timeScale);
         Assert.Equal(GameState.WorldOpening, gui.gameState);
         Play.Press(ClickType.CloseNotification);
-        Assert.False(Showing(gui.panelsNotificationWindow));
+        Assert.False(Play.Showing(gui.panelsNotificationWindow));
         Assert.Equal(1f, Time.timeScale);
         Assert.Equal(GameState.Championships, gui.gameState);
         // Back from a screen.
@@ -264,8 +252,8 @@ public class CareerTests
         Assert.Equal(GameState.PlayerStats, gui.gameState);
         Play.Press(ClickType.PreviousGUI);
         Assert.Equal(GameState.Championships, gui.gameState);
-        Assert.True(Showing(gui.panelsChampionships));
-        Assert.False(Showing(gui.panelsPlayerStats));
+        Assert.True(Play.Showing(gui.panelsChampionships));
+        Assert.False(Play.Showing(gui.panelsPlayerStats));
         // Next from Footinder, on a day off of a Footinder week.
         PlayerPrefs.SetInt("week", 4);
         PlayerPrefs.SetInt("day", 1);
@@ -274,7 +262,7 @@ public class CareerTests
         Assert.Equal(GameState.Footinder, gui.gameState);
         Play.Press(ClickType.NextGUI);
         Assert.Equal(GameState.DayOffMenu, gui.gameState);
-        Assert.True(Showing(gui.panelsDayOffMenu));
+        Assert.True(Play.Showing(gui.panelsDayOffMenu));
         // NextRound and WeekClosure change nothing.
         Play.Press(ClickType.NextRound);
         Play.Press(ClickType.WeekClosure);
@@ -337,12 +325,12 @@ public class CareerTests
         Scene.Press(ClickType.ShowMarketPurchase);
         Scene.Press(ClickType.StoreBuyProduct);
         gui.ShowGUI(GameState.GoalCelebration);
-        Assert.True(Showing(gui.panelsMarketStore) && Showing(gui.panelsNotificationWindow) && Showing(gui.panelsGoalCelebration));
-        Assert.True(Showing(gui.panelsLanguageSelection));
+        Assert.True(Play.Showing(gui.panelsMarketStore) && Play.Showing(gui.panelsNotificationWindow) && Play.Showing(gui.panelsGoalCelebration));
+        Assert.True(Play.Showing(gui.panelsLanguageSelection));
         Assert.Equal(new[] { GameState.LanguageSelection, GameState.InitialMenu }, new[] { gui.gameState, gui.gameStatePreviously });
         Play.Press(ClickType.CloseNotification);
         Play.Press(ClickType.CloseMarketPurchase);
-        Assert.False(Showing(gui.panelsMarketStore) || Showing(gui.panelsNotificationWindow) || Showing(gui.panelsGoalCelebration));
+        Assert.False(Play.Showing(gui.panelsMarketStore) || Play.Showing(gui.panelsNotificationWindow) || Play.Showing(gui.panelsGoalCelebration));
         Assert.Equal(new[] { GameState.LanguageSelection, GameState.InitialMenu }, new[] { gui.gameState, gui.gameStatePreviously });
         Play.Press(ClickType.PreviousGUI);
         Assert.Equal(GameState.InitialMenu, gui.gameState);

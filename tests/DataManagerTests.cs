@@ -12,13 +12,6 @@ public class DataManagerTests
         return new GameObject("DataManager").AddComponent<DataManager>();
     }
 
-    static void SetResult(string key, int home, int away)
-    {
-        PlayerPrefs.SetInt(key + "ScoreHome", home);
-        PlayerPrefs.SetInt(key + "ScoreAway", away);
-        PlayerPrefs.SetInt(key + "Played", 1);
-    }
-
     [Fact]
     public void CalendarWeeks()
     {
@@ -76,8 +69,8 @@ public class DataManagerTests
     {
         PlayerPrefs.DeleteAll();
         DataManager dm = Make();
-        SetResult("03", 7, 6);
-        SetResult("102", 9, 8);
+        Play.SetResult("03", 7, 6);
+        Play.SetResult("102", 9, 8);
         dm.SimulateMatches(0, 1);
         dm.SimulateMatches(10, 1);
         foreach (int league in new[] { 0, 10 })
@@ -99,7 +92,7 @@ public class DataManagerTests
         List<DataManager.Match> m = dm.Matches(2);
         int[,] scores = { { 3, 0 }, { 1, 0 }, { 4, 1 }, { 2, 2 }, { 0, 0 } };
         for (int i = 0; i < 5; i++)
-            SetResult("2" + i, scores[i, 0], scores[i, 1]);
+            Play.SetResult("2" + i, scores[i, 0], scores[i, 1]);
         PlayerPrefs.SetInt("25ScoreHome", 5);
         List<DataManager.Rank> r = dm.Ranks(2);
         Assert.Equal(new[] { m[2].HomeTeamID, m[0].HomeTeamID, m[1].HomeTeamID }, r.Take(3).Select(x => x.TeamID));
@@ -126,20 +119,20 @@ public class DataManagerTests
             Assert.Equal(new[] { 49 - i, 42 + i, 42 + i, 49 - i }, new[] { c[i].HomeTeamID, c[i].AwayTeamID, c[i + 4].HomeTeamID, c[i + 4].AwayTeamID });
         Assert.All(c.Skip(8), x => Assert.Equal(999, x.HomeTeamID));
         Assert.Equal(999, dm.GetWinnerTeamID(4, 0, 4));
-        SetResult("Cup40", 0, 1);
+        Play.SetResult("Cup40", 0, 1);
         Assert.Equal(new[] { 42, 999 }, new[] { dm.GetWinnerTeamID(4, 0, 4), dm.CupMatches(4)[8].HomeTeamID });
         int[] legs = { 0, 1, 2, 1, 0, 0, 1, 1, 0, 2, 2, 1, 1, 0, 0, 0 };
         for (int i = 0; i < 8; i++)
-            SetResult("Cup4" + i, legs[2 * i], legs[2 * i + 1]);
+            Play.SetResult("Cup4" + i, legs[2 * i], legs[2 * i + 1]);
         Assert.Equal(new[] { 49, 999, 44, 999 }, new[] { dm.GetWinnerTeamID(4, 0, 4), dm.GetWinnerTeamID(4, 1, 5), dm.GetWinnerTeamID(4, 2, 6), dm.GetWinnerTeamID(4, 3, 7) });
         c = dm.CupMatches(4);
         Assert.Equal(new[] { 49, 999, 999, 44, 999, 49, 44, 999 }, new[] { c[8].HomeTeamID, c[8].AwayTeamID, c[9].HomeTeamID, c[9].AwayTeamID, c[10].HomeTeamID, c[10].AwayTeamID, c[11].HomeTeamID, c[11].AwayTeamID });
-        SetResult("Cup47", 2, 0);
-        SetResult("Cup48", 1, 0);
-        SetResult("Cup410", 1, 0);
+        Play.SetResult("Cup47", 2, 0);
+        Play.SetResult("Cup48", 1, 0);
+        Play.SetResult("Cup410", 1, 0);
         c = dm.CupMatches(4);
         Assert.Equal(new[] { 45, 999, 999 }, new[] { c[8].AwayTeamID, dm.GetWinnerTeamID(4, 8, 10), c[12].HomeTeamID });
-        SetResult("Cup410", 0, 0);
+        Play.SetResult("Cup410", 0, 0);
         c = dm.CupMatches(4);
         Assert.Equal(new[] { 49, 999, 999, 49 }, new[] { c[12].HomeTeamID, c[12].AwayTeamID, c[13].HomeTeamID, c[13].AwayTeamID });
         Assert.Empty(dm.CupMatches(10));
@@ -155,7 +148,7 @@ public class DataManagerTests
         int[] ties = { 0, 4, 1, 5, 2, 6, 3, 7, 8, 10, 9, 11, 12, 13 };
         for (int rep = 0; rep < 5; rep++)
         {
-            SetResult("Cup30", 2, 2);
+            Play.SetResult("Cup30", 2, 2);
             for (int round = 0; round < 6; round++)
                 for (int league = 0; league < 10; league++)
                     dm.SimulateCupMatches(league, round);

@@ -2,7 +2,6 @@
 // on: the kit swap, the cup's extra time, the substitution and the match bonus.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using Soomla.Store;
 using UnityEngine;
@@ -183,10 +182,7 @@ public class MatchTests
     [Fact]
     public void J19_Ads()
     {
-        TextWriter stdout = Console.Out;
-        StringWriter output = new StringWriter();
-        Console.SetOut(output);
-        try
+        string output = Play.Output(() =>
         {
             Play.Start(19);
             Play.Career(3);
@@ -217,12 +213,8 @@ public class MatchTests
             Scene.Data.ResetDay();
             Play.Press(ClickType.UniformSelection);
             Assert.Equal(1, Scene.Data.Day());
-        }
-        finally
-        {
-            Console.SetOut(stdout);
-        }
-        string[] ads = output.ToString().Split('\n').Where(l => l.StartsWith("ad: ")).Select(l => l.Trim()).ToArray();
+        });
+        string[] ads = output.Split('\n').Where(l => l.StartsWith("ad: ")).Select(l => l.Trim()).ToArray();
         Assert.Equal(new[] { "ad: UnityAds video", "ad: AdColony interstitial" }, ads);
     }
 

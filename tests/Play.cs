@@ -1,6 +1,8 @@
 // Runs a job as the example does: an empty PlayerPrefs, a fresh scene from the example's own
 // Scene class, button presses followed by 2 s of game time. The game keeps static state, so the
 // tests run one at a time.
+using System.IO;
+using Soomla.Store;
 using UnityEngine;
 using Xunit;
 
@@ -31,5 +33,41 @@ public static class Play
         Press((ClickType)System.Enum.Parse(typeof(ClickType), "SelectLeague" + league));
         Press(ClickType.AcceptContract);
         Host.Run(3f);
+    }
+
+    // The first panel of a screen is showing.
+    public static bool Showing(UIPlayTween[] panels)
+    {
+        return panels[0].tweenTarget.activeSelf;
+    }
+
+    public static int Coins()
+    {
+        return StoreInventory.GetItemBalance("currency_main");
+    }
+
+    // A played match's result under its PlayerPrefs key.
+    public static void SetResult(string key, int home, int away)
+    {
+        PlayerPrefs.SetInt(key + "ScoreHome", home);
+        PlayerPrefs.SetInt(key + "ScoreAway", away);
+        PlayerPrefs.SetInt(key + "Played", 1);
+    }
+
+    // What the game writes to the console meanwhile (the ads' and the billing's lines).
+    public static string Output(System.Action run)
+    {
+        TextWriter console = System.Console.Out;
+        StringWriter output = new StringWriter();
+        System.Console.SetOut(output);
+        try
+        {
+            run();
+        }
+        finally
+        {
+            System.Console.SetOut(console);
+        }
+        return output.ToString();
     }
 }

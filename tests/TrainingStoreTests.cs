@@ -10,16 +10,6 @@ public class TrainingStoreTests
     static GUIManager Gui { get { return Scene.Gui; } }
     static DataManager Data { get { return Scene.Data; } }
 
-    static int Coins()
-    {
-        return StoreInventory.GetItemBalance("currency_main");
-    }
-
-    static bool Showing(UIPlayTween[] panels)
-    {
-        return panels[0].tweenTarget.activeSelf;
-    }
-
     static int[] Skills()
     {
         return new[] { Data.PlayerShoot(), Data.PlayerStamina(), Data.PlayerSpeed(), Data.PlayerDefense(), Data.PlayerControl(), Data.PlayerPass() };
@@ -130,11 +120,11 @@ public class TrainingStoreTests
         Play.Start();
         Play.Career();
         StoreInventory.GiveItem("currency_main", 1000);
-        int coins = Coins();
+        int coins = Play.Coins();
         Data.AddPlayerFadiga(0.8f - Data.PlayerFadiga());
         Play.Press(ClickType.TrainingMenu);
         Play.Press(ClickType.Physio);
-        Assert.Equal(coins - 1000, Coins());
+        Assert.Equal(coins - 1000, Play.Coins());
         Assert.Equal(0.3f, Data.PlayerFadiga(), 3);
         Assert.Equal(GameState.TrainingMenu, Gui.gameState);
         Assert.True(Gui.FadigaSlider.value < 0.5f);
@@ -178,7 +168,7 @@ public class TrainingStoreTests
         PlayerPrefs.SetFloat("energy", 0.3f);
         Data.AddPlayerFadiga(0.6f);
         // Enough for every product once: two at 1250, six at 2500.
-        int start = Coins();
+        int start = Play.Coins();
         StoreInventory.GiveItem("currency_main", 17500);
         Func<float>[] effects = { Data.PlayerEnergy, () => -Data.PlayerFadiga(), () => Data.PlayerSpeed(), () => Data.PlayerStamina(),
             () => Data.PlayerShoot(), () => Data.PlayerDefense(), () => Data.PlayerControl(), () => Data.PlayerPass() };
@@ -198,14 +188,14 @@ public class TrainingStoreTests
             Assert.Equal(0, StoreInventory.GetItemBalance(id));
             Play.Press(ClickType.CloseNotification);
         }
-        Assert.Equal(start, Coins());
+        Assert.Equal(start, Play.Coins());
         Assert.Equal("$ " + start, Gui.CurrencyLabel.text);
 
         // Not affordable: the market opens under a notice, nothing changes.
         StoreInventory.TakeItem("currency_main", start);
         Play.Press(ClickType.ProductC);
         Play.Press(ClickType.StoreBuyProduct);
-        Assert.True(Showing(Gui.panelsMarketStore));
+        Assert.True(Play.Showing(Gui.panelsMarketStore));
         Assert.Equal("You don't have enough $ to buy this item.", Gui.NotificationWindowMessageLabel.text);
         Assert.Equal(100, Data.PlayerSpeed());
     }
@@ -215,17 +205,17 @@ public class TrainingStoreTests
     {
         Play.Start();
         Play.Career();
-        int coins = Coins();
+        int coins = Play.Coins();
         Play.Press(ClickType.ShowMarketPurchase);
-        Assert.True(Showing(Gui.panelsMarketStore));
+        Assert.True(Play.Showing(Gui.panelsMarketStore));
         Assert.Equal(GameState.Championships, Gui.gameState);
         foreach (ClickType t in new[] { ClickType.MarketPurchaseA, ClickType.MarketPurchaseB, ClickType.MarketPurchaseC, ClickType.MarketPurchaseD })
             Play.Press(t);
-        Assert.Equal(coins, Coins());
+        Assert.Equal(coins, Play.Coins());
         Assert.Equal(0, StoreInventory.GetItemBalance("no_ads"));
-        Assert.False(Showing(Gui.panelsNotificationWindow));
+        Assert.False(Play.Showing(Gui.panelsNotificationWindow));
         Play.Press(ClickType.CloseMarketPurchase);
-        Assert.False(Showing(Gui.panelsMarketStore));
+        Assert.False(Play.Showing(Gui.panelsMarketStore));
         Assert.Equal(GameState.Championships, Gui.gameState);
     }
 
@@ -243,14 +233,14 @@ public class TrainingStoreTests
             {
                 Play.Press(ClickType.MarketPurchaseA + i);
                 coins += packs[i];
-                Assert.Equal(coins, Coins());
+                Assert.Equal(coins, Play.Coins());
                 Assert.Equal("Thank you! Your purchase was successful.", Gui.NotificationWindowMessageLabel.text);
                 Play.Press(ClickType.CloseNotification);
                 Assert.Equal("$ " + coins, Gui.CurrencyLabel.text);
             }
             Play.Press(ClickType.MarketPurchaseD);
             Assert.Equal(1, StoreInventory.GetItemBalance("no_ads"));
-            Assert.Equal(coins, Coins());
+            Assert.Equal(coins, Play.Coins());
         }
         finally
         {

@@ -1,7 +1,6 @@
 // The week after a match: the paper and relations, the press interview, the day off with its
 // apps and pay, and the season's end.
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using Soomla.Store;
 using UnityEngine;
@@ -19,11 +18,6 @@ public class WeekTests
         float[] now = Rel();
         for (int i = 0; i < 6; i++)
             Assert.True(Mathf.Abs(Mathf.Clamp01(before[i] + delta[i]) - now[i]) < 0.001f, "relation " + i + ": " + now[i]);
-    }
-
-    static int Balance()
-    {
-        return StoreInventory.GetItemBalance("currency_main");
     }
 
     // A new career set at the given week and day, then the game started again on it.
@@ -66,23 +60,6 @@ public class WeekTests
         return n.NewsList().First(x => n.CustomFieldsReplace(Localization.Get(x.NewsKey), Scene.Game.currentLeagueID) == label.text).NewsTags;
     }
 
-    // What the press writes to the console (the ads' lines).
-    static string Output(ClickType button)
-    {
-        TextWriter console = System.Console.Out;
-        StringWriter s = new StringWriter();
-        System.Console.SetOut(s);
-        try
-        {
-            Play.Press(button);
-        }
-        finally
-        {
-            System.Console.SetOut(console);
-        }
-        return s.ToString();
-    }
-
     [Fact]
     public void J9_Newspaper()
     {
@@ -113,7 +90,7 @@ public class WeekTests
 
         // Day 1: an ad, then the day off.
         Assert.Equal(1, Scene.Data.Day());
-        Assert.Contains("ad: ", Output(ClickType.RelationsAdvance));
+        Assert.Contains("ad: ", Play.Output(() => Play.Press(ClickType.RelationsAdvance)));
         Host.Run(1f);
         Assert.Equal(GameState.DayOffMenu, Scene.Gui.gameState);
     }
@@ -164,7 +141,7 @@ public class WeekTests
         // Pay: salary 250, fans 0.2 * 100, bonus 75; then the day off's 1499 taken.
         Assert.Equal(new[] { "$ 250,00", "$ 20,00", "$ 75,00", "$ 345,00" },
             new[] { Scene.Gui.FootbankTeamSalaryLabel.text, Scene.Gui.FootbankShirtSalesLabel.text, Scene.Gui.FootbankBonusLabel.text, Scene.Gui.FootbankTotalLabel.text });
-        Assert.Equal(2000 + 345 - 1499, Balance());
+        Assert.Equal(2000 + 345 - 1499, Play.Coins());
         Assert.Equal(GameState.Footagram, Scene.Gui.gameState);
         Assert.Same(Scene.Gui.FootagramPhotos[0], Scene.Gui.FootagramPicture.mainTexture);
 
@@ -285,10 +262,10 @@ public class WeekTests
         Scene.Data.AddFansRelation(0.17f);
         Scene.Data.SetBonusToPay(75);
         Scene.Game.WeekPayment();
-        Assert.Equal(300 + 37 + 75, Balance());
+        Assert.Equal(300 + 37 + 75, Play.Coins());
         Assert.Equal("$ 412,00", Scene.Gui.FootbankTotalLabel.text);
         Scene.Game.WeekPayment();
-        Assert.Equal(2 * (300 + 37) + 75, Balance());
+        Assert.Equal(2 * (300 + 37) + 75, Play.Coins());
         Assert.Equal(new[] { "$ 0,00", "$ 337,00" }, new[] { Scene.Gui.FootbankBonusLabel.text, Scene.Gui.FootbankTotalLabel.text });
     }
 
@@ -304,14 +281,14 @@ public class WeekTests
         Assert.True(Scene.Gui.panelsNotificationWindow[0].tweenTarget.activeSelf);
         Assert.Equal("You don't have enough $ to buy this item.", Scene.Gui.NotificationWindowMessageLabel.text);
         Assert.Equal(GameState.DayOffMenu, Scene.Gui.gameState);
-        Assert.Equal(new[] { 1, 1, 0 }, new[] { Scene.Data.Week(), Scene.Data.Day(), Balance() });
+        Assert.Equal(new[] { 1, 1, 0 }, new[] { Scene.Data.Week(), Scene.Data.Day(), Play.Coins() });
         AssertAdded(before, new float[6]);
         Assert.Equal(0, Scene.Data.Matches(3)[0].Played);
 
         // The training ground is free: it goes on with no money.
         Play.Press(ClickType.CloseNotification);
         Play.Press(ClickType.DayOff10);
-        Assert.Equal(new[] { 2, 0, 270 }, new[] { Scene.Data.Week(), Scene.Data.Day(), Balance() });
+        Assert.Equal(new[] { 2, 0, 270 }, new[] { Scene.Data.Week(), Scene.Data.Day(), Play.Coins() });
         Assert.Equal(GameState.Relations, Scene.Gui.gameState);
     }
 }
