@@ -370,9 +370,9 @@ public partial class DataManager
         int[] firstMatch = new int[6] { 0, 4, 8, 10, 12, 13 };
         int[] lastMatch = new int[6] { 3, 7, 9, 11, 12, 13 };
 
+        List<CupMatch> cupMatches = CupMatches(leagueID);
         for (int i = firstMatch[roundIndex]; i <= lastMatch[roundIndex]; i++)
         {
-            List<CupMatch> cupMatches = CupMatches(leagueID);
             if (cupMatches[i].Played == 1)
             {
                 continue;
@@ -487,7 +487,7 @@ public partial class DataManager
 
     public string GetLeaderName(int leagueID)
     {
-        return Teams(99)[Ranks(leagueID)[0].TeamID].TeamName;
+        return teamNames[Ranks(leagueID)[0].TeamID];
     }
 
     public int GetLeaderWins(int leagueID)
@@ -512,7 +512,7 @@ public partial class DataManager
 
     public string GetSecondLeaderName(int leagueID)
     {
-        return Teams(99)[Ranks(leagueID)[1].TeamID].TeamName;
+        return teamNames[Ranks(leagueID)[1].TeamID];
     }
 
     public int GetPointsDifferenceLeaderSecond(int leagueID)
@@ -523,7 +523,7 @@ public partial class DataManager
 
     public string GetLastName(int leagueID)
     {
-        return Teams(99)[Ranks(leagueID).Last().TeamID].TeamName;
+        return teamNames[Ranks(leagueID).Last().TeamID];
     }
 
     public int GetLastLosses(int leagueID)
@@ -544,7 +544,7 @@ public partial class DataManager
     // On a tie the better ranked club is taken, as the sorts below keep the ranking order.
     public string GetBestAttackName(int leagueID)
     {
-        return Teams(99)[Ranks(leagueID).OrderByDescending(r => r.GoalPro).First().TeamID].TeamName;
+        return teamNames[Ranks(leagueID).OrderByDescending(r => r.GoalPro).First().TeamID];
     }
 
     public int GetBestAttackGoals(int leagueID)
@@ -554,7 +554,7 @@ public partial class DataManager
 
     public string GetBestDeffenceName(int leagueID)
     {
-        return Teams(99)[Ranks(leagueID).OrderBy(r => r.GoalCon).First().TeamID].TeamName;
+        return teamNames[Ranks(leagueID).OrderBy(r => r.GoalCon).First().TeamID];
     }
 
     public int GetBestDeffenceGoals(int leagueID)
