@@ -83,10 +83,7 @@ namespace UnityEngine
 
 		public T GetComponent<T> ()
 		{
-			foreach (Component c in components)
-				if (c is T)
-					return (T)(object)c;
-			return default(T);
+			return (T)(object)GetComponent (typeof(T));
 		}
 
 		// the object itself is always searched, its children only when active, as in Unity

@@ -115,9 +115,14 @@ namespace UnityEngine
 		}
 
 		// solid colliders of objects with a Rigidbody
+		static bool IsBody (Collider c)
+		{
+			return !c.isTrigger && !(c is CharacterController) && c.GetComponent<Rigidbody> () != null;
+		}
+
 		internal static List<Collider> Bodies ()
 		{
-			return All ().FindAll (c => !c.isTrigger && !(c is CharacterController) && c.GetComponent<Rigidbody> () != null);
+			return All ().FindAll (IsBody);
 		}
 
 		// collision messages reach disabled behaviours too, as in Unity
@@ -156,7 +161,7 @@ namespace UnityEngine
 				go.transform.position = p;
 			}
 
-			List<Collider> all = All (), bodies = Bodies ();
+			List<Collider> all = All (), bodies = all.FindAll (IsBody);
 			List<KeyValuePair<Collider, Collider>> now = new List<KeyValuePair<Collider, Collider>> ();
 			foreach (Collider a in all) {
 				if (!a.isTrigger && !(a is CharacterController))
