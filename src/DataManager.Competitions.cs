@@ -277,7 +277,7 @@ public partial class DataManager
     /// Leagues 0 to 9 only; any other id gives an empty list. 0 to 3 are the quarter-final first
     /// legs (position i of the last standings at home to position 7 - i), 4 to 7 their return
     /// legs, 8 and 9 the semi-finals, 10 and 11 their return legs, 12 and 13 the final. A side not
-    /// known yet is 999.
+    /// known yet is 999; a played match keeps the two sides saved with its result.
     /// </summary>
     public List<CupMatch> CupMatches(int leagueID)
     {
@@ -319,6 +319,11 @@ public partial class DataManager
             }
 
             string key = "Cup" + leagueID.ToString() + i.ToString();
+            if (PlayerPrefs.GetInt(key + "Played") == 1)
+            {
+                home = PlayerPrefs.GetInt(key + "HomeTeamID");
+                away = PlayerPrefs.GetInt(key + "AwayTeamID");
+            }
             cupMatches.Add(new CupMatch()
             {
                 MatchID = i,

@@ -9,7 +9,7 @@ public class FootzapManager : MonoBehaviour {
 
 	public static FootzapManager instance;
 
-	public string[] ContactName = new string[] {"Mom", "Coach", "Captain"};
+	public string[] ContactName = new string[] {"Mom"};
 	public UISprite[] ContactPictures;
 
 	void Awake () {
@@ -31,26 +31,6 @@ public class FootzapManager : MonoBehaviour {
 			AnswerB1Key = "Of course I will.", RelationsB1Impact = new float[]{0.1f, 0f, 0f, 0f, 0f, 0f, 0f, 0f},
 			AnswerB2Key = "Maybe, if I score.", RelationsB2Impact = new float[]{0.05f, 0f, 0f, 0f, 0f, 0f, 0f, 0f},
 			AnswerB3Key = "Stop asking, mom!", RelationsB3Impact = new float[]{-0.15f, 0f, 0f, 0f, 0f, 0f, 0f, 0f} });
-
-		_DialogsList.Add(new Dialog { ContactID = 1,
-			MessageAKey = "I saw you at a party last night.",
-			AnswerA1Key = "I left early, coach.", RelationsA1Impact = new float[]{0f, 0.1f, 0f, 0f, 0f, 0f, 0f, 0f},
-			AnswerA2Key = "It was my day off!", RelationsA2Impact = new float[]{0f, -0.1f, 0f, 0f, 0.05f, 0f, 0f, 0f},
-			AnswerA3Key = "Sorry, it won't happen again.", RelationsA3Impact = new float[]{0f, 0.05f, 0f, 0f, 0f, 0f, 0f, 0f},
-			MessageBKey = "Be at the training ground at 8 tomorrow.",
-			AnswerB1Key = "I'll be there at 7.", RelationsB1Impact = new float[]{0f, 0.15f, 0f, 0f, 0f, 0.05f, 0f, 0f},
-			AnswerB2Key = "OK, coach.", RelationsB2Impact = new float[]{0f, 0.05f, 0f, 0f, 0f, 0f, 0f, 0f},
-			AnswerB3Key = "Can we make it 10?", RelationsB3Impact = new float[]{0f, -0.1f, 0f, 0f, 0f, -0.05f, 0f, 0f} });
-
-		_DialogsList.Add(new Dialog { ContactID = 2,
-			MessageAKey = "Team dinner tonight. Are you in?",
-			AnswerA1Key = "Count me in!", RelationsA1Impact = new float[]{0f, 0f, 0.1f, 0f, 0f, 0f, 0f, 0f},
-			AnswerA2Key = "I'd rather rest.", RelationsA2Impact = new float[]{0f, 0f, -0.05f, 0.05f, 0f, -0.05f, 0f, 0f},
-			AnswerA3Key = "Only if you pay!", RelationsA3Impact = new float[]{0f, 0f, 0.05f, 0f, 0f, 0f, 0f, 0f},
-			MessageBKey = "Some fans want a photo with us.",
-			AnswerB1Key = "Let's do it!", RelationsB1Impact = new float[]{0f, 0f, 0.05f, 0f, 0.1f, 0f, 0f, 0f},
-			AnswerB2Key = "Not today.", RelationsB2Impact = new float[]{0f, 0f, 0f, 0f, -0.05f, 0f, 0f, 0f},
-			AnswerB3Key = "Just one photo.", RelationsB3Impact = new float[]{0f, 0f, 0f, 0f, 0.05f, 0f, 0f, 0f} });
 
 		return _DialogsList;
 	}

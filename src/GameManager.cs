@@ -871,6 +871,8 @@ public class GameManager : MonoBehaviour {
     /// season.
     /// </summary>
     public void AcceptContract() {
+        int seasonTeamID = dataManager.PlayerTeamID();
+        int seasonLeagueID = dataManager.PlayerLeagueID();
         dataManager.SetPlayerTeamID(ContractInfos[ContractCount].TeamID);
         dataManager.SetPlayerLeagueID(ContractInfos[ContractCount].LeagueID);
         Debug.Log("contrato:" + ContractInfos[ContractCount].LeagueID);
@@ -882,6 +884,8 @@ public class GameManager : MonoBehaviour {
         dataManager.SetPlayerLeagueBonus(ContractInfos[ContractCount].LeagueBonus);
         dataManager.SetPlayerWorldBonus(ContractInfos[ContractCount].WorldBonus);
         dataManager.SetPlayerWinBonus(ContractInfos[ContractCount].WinBonus);
+        dataManager.ResetPlayerSalary();
+        dataManager.AddPlayerSalary(ContractInfos[ContractCount].Salary);
 
         List<DataManager.CompetitionCalendar> comp = dataManager.CompetitionsCalendar();
         if (comp[(dataManager.Week() - 1)].Competition == "end") {
@@ -896,18 +900,18 @@ public class GameManager : MonoBehaviour {
             }
             //trophy per competition
             //mundial
-            if (dataManager.PlayerTeamID() == dataManager.Ranks(10)[0].TeamID) {
+            if (seasonTeamID == dataManager.Ranks(10)[0].TeamID) {
                 PlayerPrefs.SetInt("player-trophy-0", 1);
             }
             //liga
-            if (dataManager.PlayerTeamID() == dataManager.Ranks(dataManager.PlayerLeagueID())[0].TeamID) {
+            if (seasonTeamID == dataManager.Ranks(seasonLeagueID)[0].TeamID) {
                 // Trophy keys: 0 is the world title, 2L+1 is league L and 2L+2 is the cup of
                 // league L. For league 3, these are keys 7 and 8.
-                PlayerPrefs.SetInt("player-trophy-" + ((2 * dataManager.PlayerLeagueID()) + 1).ToString(), 1);
+                PlayerPrefs.SetInt("player-trophy-" + ((2 * seasonLeagueID) + 1).ToString(), 1);
             }
             //copa
-            if (dataManager.PlayerTeamID() == dataManager.GetWinnerTeamID(dataManager.PlayerLeagueID(), 12, 13)) {
-                PlayerPrefs.SetInt("player-trophy-" + ((2 * dataManager.PlayerLeagueID()) + 2).ToString(), 1);
+            if (seasonTeamID == dataManager.GetWinnerTeamID(seasonLeagueID, 12, 13)) {
+                PlayerPrefs.SetInt("player-trophy-" + ((2 * seasonLeagueID) + 2).ToString(), 1);
             }
 
             // Starts the new season only after the standings and trophies have been read from the
@@ -996,7 +1000,7 @@ public class GameManager : MonoBehaviour {
                     TeamContractEID.Add(j);
                 }
             }
-            for (int i = 0; i < 10; i++) {
+            for (int i = 0; LeagueContractID.Count < 5; i++) {
                 int j = Random.Range(0, 10);
                 if (!LeagueContractID.Contains(j)) {
                     LeagueContractID.Add(j);
@@ -1183,10 +1187,10 @@ public class GameManager : MonoBehaviour {
     //interview
     public void InterviewDay() {
         currentInterview = InterviewManager.instance.RandomInterview();
-        guiManager.InterviewQuestionLabel.text = currentInterview.QuestionKey;
-        guiManager.InterviewAnswerALabel.text = currentInterview.AnswerAKey;
-        guiManager.InterviewAnswerBLabel.text = currentInterview.AnswerBKey;
-        guiManager.InterviewAnswerCLabel.text = currentInterview.AnswerCKey;
+        guiManager.InterviewQuestionLabel.text = Localization.Get(currentInterview.QuestionKey);
+        guiManager.InterviewAnswerALabel.text = Localization.Get(currentInterview.AnswerAKey);
+        guiManager.InterviewAnswerBLabel.text = Localization.Get(currentInterview.AnswerBKey);
+        guiManager.InterviewAnswerCLabel.text = Localization.Get(currentInterview.AnswerCKey);
         guiManager.ShowGUI(GameState.Interview);
     }
 
@@ -1200,19 +1204,19 @@ public class GameManager : MonoBehaviour {
             dataManager.AddAllRelations(currentInterview.AnswerAvaluesAdded);
 
             // Update News Label
-            guiManager.NewsCLabel.text = currentInterview.AnswerANewsKey;
+            guiManager.NewsCLabel.text = Localization.Get(currentInterview.AnswerANewsKey);
         } else if (answerID == 1) {
             // Add Values
             dataManager.AddAllRelations(currentInterview.AnswerBvaluesAdded);
 
             // Update News Label
-            guiManager.NewsCLabel.text = currentInterview.AnswerBNewsKey;
+            guiManager.NewsCLabel.text = Localization.Get(currentInterview.AnswerBNewsKey);
         } else if (answerID == 2) {
             // Add Values
             dataManager.AddAllRelations(currentInterview.AnswerCvaluesAdded);
 
             // Update News Label
-            guiManager.NewsCLabel.text = currentInterview.AnswerCNewsKey;
+            guiManager.NewsCLabel.text = Localization.Get(currentInterview.AnswerCNewsKey);
         }
         guiManager.HideGUI(GameState.Interview);
         StartCoroutine("ShowNewspaper");
@@ -1243,6 +1247,7 @@ public class GameManager : MonoBehaviour {
     public void StartPhysio() {
         if (StoreInventory.CanAfford("physio")) {
             StoreInventory.BuyItem("physio");
+            StartCoroutine(guiManager.CurrencyBalanceUpdate());
             // Physio lowers fatigue by 0.5, and only after a successful purchase.
             dataManager.AddPlayerFadiga(-0.5f);
             guiManager.TrainingMenuUpdate();

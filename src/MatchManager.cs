@@ -228,7 +228,6 @@ public class MatchManager : MonoBehaviour {
 			{
 				PlayerPrefs.SetInt("Cup" + gameManager.currentLeagueID.ToString() + gameManager.currentMatchID + "ScoreHome", homeScore);
 				PlayerPrefs.SetInt("Cup" + gameManager.currentLeagueID.ToString() + gameManager.currentMatchID + "ScoreAway", awayScore);
-				PlayerPrefs.SetInt("Cup" + gameManager.currentLeagueID.ToString() + gameManager.currentMatchID + "Played", 1);
 				PlayerPrefs.SetInt("Cup" + gameManager.currentLeagueID.ToString() + gameManager.currentMatchID + "HomeTeamID", gameManager.currentHomeTeam);
 				PlayerPrefs.SetInt("Cup" + gameManager.currentLeagueID.ToString() + gameManager.currentMatchID + "AwayTeamID", gameManager.currentAwayTeam);
 
@@ -273,6 +272,7 @@ public class MatchManager : MonoBehaviour {
 					isExtraTime = true;
 					return;
 				}
+				PlayerPrefs.SetInt("Cup" + gameManager.currentLeagueID.ToString() + gameManager.currentMatchID + "Played", 1);
 			}
 
 			CalculateBonusToPay ();

@@ -2243,8 +2243,7 @@ public class NewsManager : MonoBehaviour {
 				_newsText = _newsText.Replace("cupfinalscore", dataManager.CupMatches(leagueID)[13].ScoreHome.ToString() + "-" + dataManager.CupMatches(leagueID)[13].ScoreAway.ToString());
 			}
 		}
-		// The league name always comes from the player's league, not from the leagueID argument.
-		_newsText = _newsText.Replace("leaguename", dataManager.Leagues()[dataManager.PlayerLeagueID()].LeagueName);
+		_newsText = _newsText.Replace("leaguename", dataManager.Leagues()[leagueID].LeagueName);
 		_newsText = _newsText.Replace("leagueroundsplayed", dataManager.GetMatchesPlayed(leagueID).ToString());
 		// A home team index of 99 or more is treated as "no current match", and in that case the
 		// current-match tokens are left in place. The away team is not checked separately.

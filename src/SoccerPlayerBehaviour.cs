@@ -387,10 +387,10 @@ public class SoccerPlayerBehaviour : MonoBehaviour {
 		performingPass = true;
 		Vector3 passForce;
 		float maxMag = 15f;
-		// The kick aims from teamTarget, which stays at the origin, not from the chosen objTarget.
+		// The kick aims at the chosen objTarget.
 		// Each axis is capped at 15 by scaling the whole vector, so direction is kept. Example:
 		// (30, 3, 10) becomes (15, 1.5, 5).
-		passForce = (teamTarget - transform.position) + new Vector3(Random.Range(0.1f, 1f), 3f, Random.Range(0.1f, 1f));
+		passForce = (objTarget - transform.position) + new Vector3(Random.Range(0.1f, 1f), 3f, Random.Range(0.1f, 1f));
 		if (passForce.x > maxMag || passForce.x < -maxMag) {
 			passForce *= Mathf.Abs(maxMag / passForce.x);
 		}
@@ -424,7 +424,7 @@ public class SoccerPlayerBehaviour : MonoBehaviour {
 		performingPass = true;
 		Vector3 passForce;
 		float maxMag = 15f;
-		passForce = (teamTarget - transform.position) + new Vector3(Random.Range(0.1f, 1f), 3f, Random.Range(0.1f, 1f));
+		passForce = (objTarget - transform.position) + new Vector3(Random.Range(0.1f, 1f), 3f, Random.Range(0.1f, 1f));
 		if (passForce.x > maxMag || passForce.x < -maxMag) {
 			passForce *= Mathf.Abs(maxMag / passForce.x);
 		}
@@ -453,7 +453,7 @@ public class SoccerPlayerBehaviour : MonoBehaviour {
 		performingPass = true;
 		Vector3 passForce;
 		float maxMag = 15f;
-		passForce = (teamTarget - transform.position) + new Vector3(Random.Range(0.1f, 1f), 3f, Random.Range(0.1f, 1f));
+		passForce = (objTarget - transform.position) + new Vector3(Random.Range(0.1f, 1f), 3f, Random.Range(0.1f, 1f));
 		if (passForce.x > maxMag || passForce.x < -maxMag) {
 			passForce *= Mathf.Abs(maxMag / passForce.x);
 		}

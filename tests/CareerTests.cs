@@ -178,8 +178,8 @@ public class CareerTests
         Play.Career(3);
         // Results as the week's simulation saves them: league 4's first match, cup 4's first tie.
         Play.SetResult("40", 3, 1);
-        Play.SetResult("Cup40", 2, 0);
-        Play.SetResult("Cup44", 1, 1);
+        Play.CupResult(4, 0, 2, 0);
+        Play.CupResult(4, 4, 1, 1);
         GUIManager gui = Scene.Gui;
         DataManager dm = Scene.Data;
         Play.Press(ClickType.Championships);
@@ -201,8 +201,8 @@ public class CareerTests
         Assert.Equal(new[] { "2", "0", "-", "-", "-", "-", "-", "-", "1", "1", "-" }, gui.CupResultsLabels.Take(11).Select(l => l.text));
         Assert.True(gui.CupTablesObject.activeSelf);
         Assert.Equal(-889f, gui.LeagueCalendarObject.transform.localPosition.y);
-        // Week 1's news, with the season and the player's club filled in.
-        Assert.Contains("2016", gui.LeagueNewsALabel.text);
+        // Week 1's news, with the season, the table's league and the player's club filled in.
+        Assert.Contains("2016 of the " + dm.Leagues()[4].LeagueName + " league", gui.LeagueNewsALabel.text);
         Assert.Contains(all[dm.PlayerTeamID()].TeamName, gui.LeagueNewsBLabel.text);
         // The world: its ten clubs, no cup, the calendar moved up.
         Play.Press(ClickType.Championship_10);

@@ -119,22 +119,25 @@ public class DataManagerTests
             Assert.Equal(new[] { 49 - i, 42 + i, 42 + i, 49 - i }, new[] { c[i].HomeTeamID, c[i].AwayTeamID, c[i + 4].HomeTeamID, c[i + 4].AwayTeamID });
         Assert.All(c.Skip(8), x => Assert.Equal(999, x.HomeTeamID));
         Assert.Equal(999, dm.GetWinnerTeamID(4, 0, 4));
-        Play.SetResult("Cup40", 0, 1);
+        Play.CupResult(4, 0, 0, 1);
         Assert.Equal(new[] { 42, 999 }, new[] { dm.GetWinnerTeamID(4, 0, 4), dm.CupMatches(4)[8].HomeTeamID });
         int[] legs = { 0, 1, 2, 1, 0, 0, 1, 1, 0, 2, 2, 1, 1, 0, 0, 0 };
         for (int i = 0; i < 8; i++)
-            Play.SetResult("Cup4" + i, legs[2 * i], legs[2 * i + 1]);
+            Play.CupResult(4, i, legs[2 * i], legs[2 * i + 1]);
         Assert.Equal(new[] { 49, 999, 44, 999 }, new[] { dm.GetWinnerTeamID(4, 0, 4), dm.GetWinnerTeamID(4, 1, 5), dm.GetWinnerTeamID(4, 2, 6), dm.GetWinnerTeamID(4, 3, 7) });
         c = dm.CupMatches(4);
         Assert.Equal(new[] { 49, 999, 999, 44, 999, 49, 44, 999 }, new[] { c[8].HomeTeamID, c[8].AwayTeamID, c[9].HomeTeamID, c[9].AwayTeamID, c[10].HomeTeamID, c[10].AwayTeamID, c[11].HomeTeamID, c[11].AwayTeamID });
-        Play.SetResult("Cup47", 2, 0);
-        Play.SetResult("Cup48", 1, 0);
-        Play.SetResult("Cup410", 1, 0);
+        Play.CupResult(4, 7, 2, 0);
+        Play.CupResult(4, 8, 1, 0);
+        Play.CupResult(4, 10, 1, 0);
         c = dm.CupMatches(4);
         Assert.Equal(new[] { 45, 999, 999 }, new[] { c[8].AwayTeamID, dm.GetWinnerTeamID(4, 8, 10), c[12].HomeTeamID });
-        Play.SetResult("Cup410", 0, 0);
+        Play.CupResult(4, 10, 0, 0);
         c = dm.CupMatches(4);
         Assert.Equal(new[] { 49, 999, 999, 49 }, new[] { c[12].HomeTeamID, c[12].AwayTeamID, c[13].HomeTeamID, c[13].AwayTeamID });
+        // A new table draws the next cup; the played ties keep their sides.
+        dm.AddLastStanding(4, 30, 0);
+        Assert.Equal(new[] { 49, 49 }, new[] { dm.CupMatches(4)[0].HomeTeamID, dm.GetWinnerTeamID(4, 8, 10) });
         Assert.Empty(dm.CupMatches(10));
     }
 
@@ -148,7 +151,7 @@ public class DataManagerTests
         int[] ties = { 0, 4, 1, 5, 2, 6, 3, 7, 8, 10, 9, 11, 12, 13 };
         for (int rep = 0; rep < 5; rep++)
         {
-            Play.SetResult("Cup30", 2, 2);
+            Play.CupResult(3, 0, 2, 2);
             for (int round = 0; round < 6; round++)
                 for (int league = 0; league < 10; league++)
                     dm.SimulateCupMatches(league, round);

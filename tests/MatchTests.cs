@@ -106,6 +106,18 @@ public class MatchTests
         Host.Run(0.1f);
         Assert.True(Match.isLastTouchCharacter && Match.lastTouchObjective == (character.isAway ? "AwayPass" : "HomePass"), "a pass");
 
+        // Over the west touchline: a throw-in 5 s later, toward the taker's nearest team mate.
+        Until(() => !Match.stopedGame);
+        Scene.Ball.GetComponent<Rigidbody>().velocity = Vector3.zero;
+        Scene.Ball.transform.localPosition = new Vector3(-Scene.W - 1f, Scene.BallRadius, 5f);
+        Host.Run(0.1f);
+        for (int f = 0; f < 200 && Match.stopedGame; f++)
+            Host.Frame();
+        Transform taker = Match.selectedPlayer.transform;
+        Vector3 mate = Match.selectedPlayer.GetComponent<SoccerPlayerBehaviour>().teamPlayers.Select(p => p.transform.position).OrderBy(p => (p - taker.position).magnitude).First();
+        Vector3 kick = Scene.Ball.GetComponent<Rigidbody>().velocity;
+        Assert.True(Vector3.Angle(new Vector3(kick.x, 0f, kick.z), new Vector3(mate.x - taker.position.x, 0f, mate.z - taker.position.z)) < 10f, "thrown to a team mate");
+
         // Paused, the clock stands; back, it runs.
         Play.Press(ClickType.MatchPause);
         int clock = Clock();
@@ -149,9 +161,7 @@ public class MatchTests
         int first = 1;
         Scene.Data.SetPlayerTeamID(Scene.Data.CupMatches(3)[first].AwayTeamID);
         string leg = "Cup3" + (first + 4);
-        PlayerPrefs.SetInt("Cup3" + first + "ScoreHome", 1);
-        PlayerPrefs.SetInt("Cup3" + first + "ScoreAway", 1);
-        PlayerPrefs.SetInt("Cup3" + first + "Played", 1);
+        Play.CupResult(3, first, 1, 1);
         PlayerPrefs.SetInt("week", 14);
         Play.Press(ClickType.ContinueGame);
         Assert.Equal(GameState.CupOpening, Gui.gameState);
@@ -162,9 +172,12 @@ public class MatchTests
         Play.Press(ClickType.StartMatch);
         EndHalf(2, 2);
 
-        // Level on aggregate: extra time until the next goal.
+        // Level on aggregate: extra time until the next goal; the leg is not played yet, and the
+        // tables still show the tie undecided.
         Assert.True(Match.isExtraTime && Gui.gameState == GameState.MatchEnd, "extra time");
-        Assert.Equal(0, Scene.Data.Day());
+        Assert.Equal(new[] { 0, 0 }, new[] { Scene.Data.Day(), PlayerPrefs.GetInt(leg + "Played") });
+        Play.Press(ClickType.Championship_3);
+        Assert.Equal("-", Gui.CupResultsLabels[2 * (first + 4)].text);
         Play.Press(ClickType.EndGame);
         int clock = Clock();
         Host.Run(1f);
@@ -293,9 +306,7 @@ public class MatchTests
         Play.Career(3);
         GameManager g = Scene.Game;
         // The return leg (4) of quarter-final 0, whose first leg was 2-1.
-        PlayerPrefs.SetInt("Cup30ScoreHome", 2);
-        PlayerPrefs.SetInt("Cup30ScoreAway", 1);
-        PlayerPrefs.SetInt("Cup30Played", 1);
+        Play.CupResult(3, 0, 2, 1);
         g.isCurrentCupMatch = true;
         g.currentLeagueID = 3;
         g.currentMatchID = 4;
@@ -309,9 +320,10 @@ public class MatchTests
             Match.EndPeriod();
             return new[] { Match.isExtraTime ? 1 : 0, Scene.Data.Day(), Scene.Data.BonusToPay() };
         };
-        // 2-1 levels the tie at 3-3: extra time, the day and the bonus wait; the score is kept.
+        // 2-1 levels the tie at 3-3: extra time, the day and the bonus wait; the score is kept, the
+        // leg is not played yet.
         Assert.Equal(new[] { 1, 0, -1 }, end(2, 1));
-        Assert.Equal(new[] { 2, 1, 1 }, new[] { PlayerPrefs.GetInt("Cup34ScoreHome"), PlayerPrefs.GetInt("Cup34ScoreAway"), PlayerPrefs.GetInt("Cup34Played") });
+        Assert.Equal(new[] { 2, 1, 0 }, new[] { PlayerPrefs.GetInt("Cup34ScoreHome"), PlayerPrefs.GetInt("Cup34ScoreAway"), PlayerPrefs.GetInt("Cup34Played") });
         // 1-1 decides it: the match is over.
         Assert.Equal(new[] { 0, 1, 0 }, end(1, 1));
         Assert.Equal(1, PlayerPrefs.GetInt("energy-to-add"));

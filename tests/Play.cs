@@ -54,6 +54,16 @@ public static class Play
         PlayerPrefs.SetInt(key + "Played", 1);
     }
 
+    // A played cup match's result, saved with the two sides it has in the bracket, as the game does.
+    public static void CupResult(int league, int match, int home, int away)
+    {
+        DataManager.CupMatch tie = DataManager.instance.CupMatches(league)[match];
+        string key = "Cup" + league + match;
+        PlayerPrefs.SetInt(key + "HomeTeamID", tie.HomeTeamID);
+        PlayerPrefs.SetInt(key + "AwayTeamID", tie.AwayTeamID);
+        SetResult(key, home, away);
+    }
+
     // What the game writes to the console meanwhile (the ads' and the billing's lines).
     public static string Output(System.Action run)
     {

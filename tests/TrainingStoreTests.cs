@@ -119,12 +119,13 @@ public class TrainingStoreTests
     {
         Play.Start();
         Play.Career();
-        StoreInventory.GiveItem("currency_main", 1000);
+        StoreInventory.GiveItem("currency_main", 2500);
         int coins = Play.Coins();
         Data.AddPlayerFadiga(0.8f - Data.PlayerFadiga());
         Play.Press(ClickType.TrainingMenu);
         Play.Press(ClickType.Physio);
         Assert.Equal(coins - 1000, Play.Coins());
+        Assert.Equal("$ " + Play.Coins(), Gui.CurrencyLabel.text);
         Assert.Equal(0.3f, Data.PlayerFadiga(), 3);
         Assert.Equal(GameState.TrainingMenu, Gui.gameState);
         Assert.True(Gui.FadigaSlider.value < 0.5f);

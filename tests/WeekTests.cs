@@ -110,14 +110,17 @@ public class WeekTests
         Play.Press(ClickType.EndGame);
         InterviewManager.Interview q = Scene.Game.currentInterview;
         Assert.Equal(GameState.Interview, Scene.Gui.gameState);
-        Assert.Equal(new[] { q.QuestionKey, q.AnswerAKey, q.AnswerBKey, q.AnswerCKey },
+        // The localization file's texts, not the keys.
+        string[] keys = { q.QuestionKey, q.AnswerAKey, q.AnswerBKey, q.AnswerCKey, q.AnswerBNewsKey };
+        Assert.All(keys, k => Assert.NotEqual(k, Localization.Get(k)));
+        Assert.Equal(keys.Take(4).Select(Localization.Get),
             new[] { Scene.Gui.InterviewQuestionLabel.text, Scene.Gui.InterviewAnswerALabel.text, Scene.Gui.InterviewAnswerBLabel.text, Scene.Gui.InterviewAnswerCLabel.text });
         float[] before = Rel();
         Play.Press(ClickType.InterviewAnswerB);
         AssertAdded(before, q.AnswerBvaluesAdded);
         Host.Run(1.5f);
         Assert.Equal(GameState.Newspapper, Scene.Gui.gameState);
-        Assert.Equal(q.AnswerBNewsKey, Scene.Gui.NewsCLabel.text);
+        Assert.Equal(Localization.Get(q.AnswerBNewsKey), Scene.Gui.NewsCLabel.text);
         Assert.Contains("draw", Tags(Scene.Gui.NewsBLabel));
     }
 
@@ -199,36 +202,51 @@ public class WeekTests
     [Fact]
     public void J20_SeasonEnd()
     {
-        // A played season; the player's club tops league 3.
-        CareerAt(43, 0);
-        for (int league = 0; league <= 10; league++)
+        // A played season; the player's club tops league 3 and wins its cup final 1-0 at home.
+        // Then a renewal, and again a move to another club.
+        foreach (bool move in new[] { false, true })
         {
-            for (int round = 1; round <= 18; round++)
-                Scene.Data.SimulateMatches(league, round);
-            for (int round = 0; round < 6 && league < 10; round++)
-                Scene.Data.SimulateCupMatches(league, round);
+            CareerAt(43, 0);
+            for (int league = 0; league <= 10; league++)
+            {
+                for (int round = 1; round <= 18; round++)
+                    Scene.Data.SimulateMatches(league, round);
+                for (int round = 0; round < 6 && league < 10; round++)
+                    Scene.Data.SimulateCupMatches(league, round);
+            }
+            int team = Scene.Data.Ranks(3)[0].TeamID;
+            Scene.Data.SetPlayerTeamID(team);
+            PlayerPrefs.SetInt("Cup312HomeTeamID", team);
+            Play.SetResult("Cup312", 1, 0);
+            Play.SetResult("Cup313", 0, 0);
+            bool world = Scene.Data.Ranks(10)[0].TeamID == team;
+            List<int>[] table = Enumerable.Range(0, 10).Select(k => Scene.Data.Ranks(k).Take(8).Select(r => r.TeamID).ToList()).ToArray();
+
+            Play.Press(ClickType.ContinueGame);
+            Assert.Equal(GameState.AwardOpening, Scene.Gui.gameState);
+            Host.Run(1.5f);
+            Play.Press(ClickType.UniformSelection);
+            Assert.Equal(GameState.TeamContract, Scene.Gui.gameState);
+            Assert.Equal(6, Scene.Game.ContractInfos.Count);
+            Assert.Equal(team, Scene.Game.ContractInfos[0].TeamID);
+            Assert.Equal(Scene.Data.Teams(99)[team].TeamName, Scene.Gui.TeamContractTeamNameLabel.text);
+            Assert.StartsWith("Salário: 300/semana", Scene.Gui.TeamContractLabel.text);
+
+            if (move)
+                Play.Press(ClickType.NextContract);
+            int signed = Scene.Game.ContractInfos[move ? 1 : 0].TeamID;
+            Play.Press(ClickType.AcceptContract);
+            for (int k = 0; k < 10; k++)
+                Assert.Equal(table[k], Scene.Data.LastStandings(k).Skip(10 * k).Take(8).Select(s => s.TeamID));
+            // The season's club's trophies alone: league 3's title and cup, the world's if it won it.
+            Assert.Equal(Enumerable.Range(0, 21).Select(i => i == 7 || i == 8 || (i == 0 && world) ? 1 : 0),
+                Enumerable.Range(0, 21).Select(i => PlayerPrefs.GetInt("player-trophy-" + i)));
+            Assert.Equal(new[] { 2017, 1, 0, signed }, new[] { Scene.Data.Season(), Scene.Data.Week(), Scene.Data.Day(), Scene.Data.PlayerTeamID() });
+            Assert.All(Scene.Data.Matches(3), m => Assert.Equal(0, m.Played));
+            Assert.Equal(GameState.LeagueOpening, Scene.Gui.gameState);
+            Scene.Game.WeekPayment();
+            Assert.Equal("$ 300,00", Scene.Gui.FootbankTeamSalaryLabel.text);
         }
-        int team = Scene.Data.Ranks(3)[0].TeamID;
-        Scene.Data.SetPlayerTeamID(team);
-        List<int>[] table = Enumerable.Range(0, 10).Select(k => Scene.Data.Ranks(k).Take(8).Select(r => r.TeamID).ToList()).ToArray();
-
-        Play.Press(ClickType.ContinueGame);
-        Assert.Equal(GameState.AwardOpening, Scene.Gui.gameState);
-        Host.Run(1.5f);
-        Play.Press(ClickType.UniformSelection);
-        Assert.Equal(GameState.TeamContract, Scene.Gui.gameState);
-        Assert.Equal(6, Scene.Game.ContractInfos.Count);
-        Assert.Equal(team, Scene.Game.ContractInfos[0].TeamID);
-        Assert.Equal(Scene.Data.Teams(99)[team].TeamName, Scene.Gui.TeamContractTeamNameLabel.text);
-        Assert.StartsWith("Salário: 300/semana", Scene.Gui.TeamContractLabel.text);
-
-        Play.Press(ClickType.AcceptContract);
-        for (int k = 0; k < 10; k++)
-            Assert.Equal(table[k], Scene.Data.LastStandings(k).Skip(10 * k).Take(8).Select(s => s.TeamID));
-        Assert.Equal(1, PlayerPrefs.GetInt("player-trophy-7"));
-        Assert.Equal(new[] { 2017, 1, 0, team }, new[] { Scene.Data.Season(), Scene.Data.Week(), Scene.Data.Day(), Scene.Data.PlayerTeamID() });
-        Assert.All(Scene.Data.Matches(3), m => Assert.Equal(0, m.Played));
-        Assert.Equal(GameState.LeagueOpening, Scene.Gui.gameState);
     }
 
     [Fact]

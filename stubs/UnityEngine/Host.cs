@@ -60,7 +60,10 @@ namespace UnityEngine
 			foreach (MonoBehaviour b in all)
 				if (b.live && b.started)
 					b.Send ("LateUpdate");
-			Physics.Step (Time.deltaTime);
+			// the physics steps at most FrameTime of game time at once, whatever the timeScale
+			int steps = Math.Max (1, (int)Math.Ceiling (Time.deltaTime / FrameTime - 0.001f));
+			for (int i = 0; i < steps; i++)
+				Physics.Step (Time.deltaTime / steps);
 		}
 
 		public static void Run (float seconds)
