@@ -373,7 +373,6 @@ public class SoccerPlayerBehaviour : MonoBehaviour {
 
 	public void TakeCorner()
 	{
-		Vector3 teamTarget = Vector3.zero;
 		Vector3 objTarget = Vector3.zero;
 		Vector3 targetFactor = !isAway ? new Vector3(0f, 0f, 2f) : new Vector3(0f, 0f, -2f);
 		for (var i = 0; i < teamPlayers.Length; i++)
@@ -410,7 +409,6 @@ public class SoccerPlayerBehaviour : MonoBehaviour {
 
 	public void TakeThrowIn()
 	{
-		Vector3 teamTarget = Vector3.zero;
 		Vector3 objTarget = Vector3.zero;
 		Vector3 targetFactor = !isAway ? new Vector3(0f, 0f, 2f) : new Vector3(0f, 0f, -2f);
 		for (var i = 0; i < teamPlayers.Length; i++)
@@ -439,7 +437,6 @@ public class SoccerPlayerBehaviour : MonoBehaviour {
 
 	public void TakeGoalKick()
 	{
-		Vector3 teamTarget = Vector3.zero;
 		Vector3 objTarget = Vector3.zero;
 		Vector3 targetFactor = !isAway ? new Vector3(0f, 0f, 2f) : new Vector3(0f, 0f, -2f);
 		for (var i = 0; i < teamPlayers.Length; i++)
