@@ -186,7 +186,8 @@ public partial class DataManager : MonoBehaviour
     /// <summary>
     /// This is the mean of the six skills, each divided by 100, and then rounded. For example,
     /// skills of 50, 60, 70, 80, 90 and 100 give 4.5 / 6 = 0.75, which rounds to 1. A mean below
-    /// 0.5 gives 0. Mathf.RoundToInt rounds an exact .5 to the nearest even number.
+    /// 0.5 gives 0. Mathf.RoundToInt rounds an exact .5 to the nearest even number. The experience
+    /// gained through AddPlayerExperience is added to that.
     /// </summary>
     public int PlayerExperience()
     {
@@ -197,16 +198,16 @@ public partial class DataManager : MonoBehaviour
                             ((float)PlayerStamina() / 100) +
                             ((float)PlayerSpeed() / 100)) / 6;
 
-        return Mathf.RoundToInt(experience);
+        return Mathf.RoundToInt(experience) + PlayerPrefs.GetInt("experience");
     }
 
     /// <summary>
-    /// The new value is stored under "experience". PlayerExperience works its result out from the
-    /// skills and does not read that key.
+    /// The experience gained is stored under "experience", which PlayerExperience adds to the level
+    /// from the skills.
     /// </summary>
     public void AddPlayerExperience(int amount)
     {
-        int experience = PlayerExperience();
+        int experience = PlayerPrefs.GetInt("experience");
         experience = experience + amount;
         PlayerPrefs.SetInt("experience", experience);
     }

@@ -1082,14 +1082,14 @@ public class GUIManager : MonoBehaviour {
 		string firstPart = string.Empty;
 		string secondPart = string.Empty;
 
-		// The training clock subtracts 121 or 61 to get the seconds part. For example, 125 shows
-		// "02:04" and 75 shows "01:14".
-		if(intSeconds > 120) {
+		// The training clock subtracts 120 or 60 to get the seconds part. For example, 125 shows
+		// "02:05" and 75 shows "01:15".
+		if(intSeconds > 119) {
 			firstPart = "02";
-			secondPart = ((int)(intSeconds - 121) < 10 ? "0" : string.Empty) + ((int)(intSeconds - 121)).ToString();
+			secondPart = ((int)(intSeconds - 120) < 10 ? "0" : string.Empty) + ((int)(intSeconds - 120)).ToString();
 		} else if(intSeconds > 59) {
 			firstPart = "01";
-			secondPart = ((int)(intSeconds - 61) < 10 ? "0" : string.Empty) + ((int)(intSeconds - 61)).ToString();
+			secondPart = ((int)(intSeconds - 60) < 10 ? "0" : string.Empty) + ((int)(intSeconds - 60)).ToString();
 		} else if(intSeconds > 0) {
 			firstPart = "00";
 			secondPart = ((int)(intSeconds) < 10 ? "0" : string.Empty) + ((int)(intSeconds)).ToString();
@@ -1227,6 +1227,7 @@ public class GUIManager : MonoBehaviour {
 		if(!active) {
 			JoysticObjectAway.SetActive(active);
 			JoysticObjectHome.SetActive(active);
+			return;
 		}
 		// The joystick for the side the player's team plays on gets the active flag, and the other
 		// one gets the opposite.

@@ -930,10 +930,15 @@ public class GameManager : MonoBehaviour {
     public void GenerateContractOffers() {
         ContractInfos.Clear();
         ContractCount = 0;
+        TeamContractAID.Clear();
+        TeamContractBID.Clear();
+        TeamContractCID.Clear();
+        TeamContractDID.Clear();
+        TeamContractEID.Clear();
+        LeagueContractID.Clear();
         if (dataManager.Week() == 1) {
 
-            // Ten random draws from 0 to 9, keeping only ids not already present. The lists are
-            // never cleared here, so ids from earlier calls stay at the front and are reused.
+            // Ten random draws from 0 to 9, keeping only ids not already present.
             for (int i = 0; i < 10; i++) {
                 int j = Random.Range(0, 10);
                 if (!TeamContractAID.Contains(j)) {
@@ -1318,7 +1323,7 @@ public class GameManager : MonoBehaviour {
     }
 
     public void PurchaseItemWithMarket(string itemID) {
-        // The handler is added on every call and never removed within this method.
+        Soomla.Store.StoreEvents.OnMarketPurchase -= onMarketPurchase;
         Soomla.Store.StoreEvents.OnMarketPurchase += onMarketPurchase;
         StoreInventory.BuyItem(itemID);
     }

@@ -133,15 +133,11 @@ public class MatchManager : MonoBehaviour {
 		}
 	}
 
-	/// <summary>
-	/// StartPeriod runs before the flags are reset. So the first period's timer check reads
-	/// whatever isExtraTime held from the previous match.
-	/// </summary>
 	public void PlayMatch()
 	{
+		isExtraTime = false;
 		//Starts first period
 		StartPeriod ();
-		isExtraTime = false;
 		teamKickOff = "Home";
 
 		//Player joystick activation - The opponent team is the user controlled
@@ -317,9 +313,9 @@ public class MatchManager : MonoBehaviour {
 		audioManager.ApitoLongoAudioSourceActive (true);
 		guiManager.ShowGUI(GameState.GoalCelebration);
 
-		// The character's goal is counted only when the character touched the ball last. This
-		// counter also feeds the goal bonus.
-		if (isLastTouchCharacter) {
+		// The character's goal is counted only when the character touched the ball last and it went
+		// into the other side's goal. This counter also feeds the goal bonus.
+		if (isLastTouchCharacter && isHome != (gameManager.currentAwayTeam == dataManager.PlayerTeamID ())) {
 			characterGoals += 1;
 			dataManager.AddPlayerGoals(1);
 		}

@@ -113,7 +113,7 @@ public class SoccerPlayerBehaviour : MonoBehaviour {
 		audioManager = AudioManager.instance;
 		// Starts a self-restarting loop that sets recalculateTarget once a second, so computer
 		// players re-aim at most about once per second unless they reach their target first.
-		StartCoroutine(PlayerTargetPosition());
+		StartCoroutine("PlayerTargetPosition");
 		SetStartPosition();
 	}
 
@@ -293,14 +293,13 @@ public class SoccerPlayerBehaviour : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Restarts itself every second with no end; RestartPlayer starts one more loop on each call,
-	/// so loops pile up over a match.
+	/// Restarts itself every second with no end; RestartPlayer stops the loop and starts it again.
 	/// </summary>
 	public IEnumerator PlayerTargetPosition()
 	{
 		recalculateTarget = true;
 		yield return new WaitForSeconds(1.0f);
-		StartCoroutine(PlayerTargetPosition());
+		StartCoroutine("PlayerTargetPosition");
 	}
 
 	void LateUpdate()
@@ -330,7 +329,8 @@ public class SoccerPlayerBehaviour : MonoBehaviour {
 	{
 		passOnHold = true;
 		shotOnHold = false;
-		StartCoroutine (ResetPass ());
+		StopCoroutine ("ResetPass");
+		StartCoroutine ("ResetPass");
 	}
 
 	IEnumerator ResetPass()
@@ -347,7 +347,8 @@ public class SoccerPlayerBehaviour : MonoBehaviour {
 	{
 		shotOnHold = true;
 		passOnHold = false;
-		StartCoroutine (ResetShoot ());
+		StopCoroutine ("ResetShoot");
+		StartCoroutine ("ResetShoot");
 	}
 
 	IEnumerator ResetShoot()
@@ -761,17 +762,18 @@ public class SoccerPlayerBehaviour : MonoBehaviour {
 			soccerPlayerAnimator.SetTrigger ("chute");
 			audioManager.PassAudioSourceActive(true);
 			Vector3 targetPlayerDirection = Vector3.zero;
-			// This score is never used; the best teammate is found by angle alone.
-			float targetPlayerDirectionScore = 100;
+			// The teammate within 30 units closest in angle to the aim is the target.
+			float targetPlayerDirectionScore = 180;
 			Vector3 targetFactor = !isAway ? new Vector3(0f, 0f, 2f) : new Vector3(0f, 0f, -2f);
 
 			for (var i = 0; i < teamPlayers.Length; i++)
 			{
 				if((teamPlayers[i].transform.position - transform.position).magnitude < 30f)
 				{
-					if(Vector3.Angle(objTarget, targetPlayerDirection - transform.position) > Vector3.Angle(objTarget, teamPlayers[i].transform.position - transform.position))
+					if(targetPlayerDirectionScore > Vector3.Angle(objTarget, teamPlayers[i].transform.position - transform.position))
 					{
 						targetPlayerDirection = teamPlayers[i].transform.position + targetFactor;
+						targetPlayerDirectionScore = Vector3.Angle(objTarget, teamPlayers[i].transform.position - transform.position);
 					}
 				}
 			}
@@ -997,7 +999,8 @@ public class SoccerPlayerBehaviour : MonoBehaviour {
 		ballPossession = false;
 		runningToBall = false;
 		lastPos = transform.position;
-		StartCoroutine(PlayerTargetPosition());
+		StopCoroutine("PlayerTargetPosition");
+		StartCoroutine("PlayerTargetPosition");
 		if (isCharacter) {
 			UpdateAttributesBySkillLevel (true);
 		} else {

@@ -132,6 +132,7 @@ public class MatchTests
         Host.Run(10f);
         Scene.Game.MatchTime = 60;
         Until(() => Gui.gameState == GameState.MatchHalfTime);
+        Assert.False(Gui.JoysticObjectHome.activeSelf || Gui.JoysticObjectAway.activeSelf, "no joystick outside play");
         Assert.True(Match.homePasses + Match.awayPasses > 0, "passes");
         Assert.Equal(Match.homeScore + "-" + Match.awayScore, Gui.MatchScoreboardLabel.text);
         Assert.Equal(new[] { Match.homeScore.ToString(), Team(fixture.HomeTeamID) }, new[] { Gui.MatchStatsHomeLabel[0].text, Gui.MatchStatsHomeLabel[5].text });
@@ -178,6 +179,17 @@ public class MatchTests
         Assert.Equal(new[] { 0, 0 }, new[] { Scene.Data.Day(), PlayerPrefs.GetInt(leg + "Played") });
         Play.Press(ClickType.Championship_3);
         Assert.Equal("-", Gui.CupResultsLabels[2 * (first + 4)].text);
+        // Left there, the leg is played again from the start, with its clock running.
+        Play.Press(ClickType.ContinueGame);
+        Host.Run(2f);
+        Kickoff();
+        Assert.Equal(GameState.MatchPlay, Gui.gameState);
+        int start = Clock();
+        Host.Run(1f);
+        Assert.True(Clock() < start, "the clock runs");
+        EndHalf(0, 0);
+        Play.Press(ClickType.StartMatch);
+        EndHalf(2, 2);
         Play.Press(ClickType.EndGame);
         int clock = Clock();
         Host.Run(1f);

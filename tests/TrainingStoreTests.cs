@@ -149,6 +149,8 @@ public class TrainingStoreTests
         Assert.Equal(GameState.PlayerStats, Gui.gameState);
         Assert.Equal("Rui", Gui.PlayerStatsNameLabel.text);
         Assert.Equal("Level 2 - Goals: 7", Gui.PlayerStatsClassLabel.text);
+        Data.AddPlayerExperience(1);
+        Assert.Equal(3, Data.PlayerExperience());
         int club = Data.PlayerTeamID();
         Assert.InRange(club, 30, 39);
         Assert.Equal(Data.Teams(3)[club - 30].TeamName + " (" + Data.Leagues()[3].LeagueName + ")", Gui.PlayerStatsTeamLabel.text);
