@@ -770,10 +770,11 @@ public class SoccerPlayerBehaviour : MonoBehaviour {
 			{
 				if((teamPlayers[i].transform.position - transform.position).magnitude < 30f)
 				{
-					if(targetPlayerDirectionScore > Vector3.Angle(objTarget, teamPlayers[i].transform.position - transform.position))
+					float teamPlayerAngle = Vector3.Angle(objTarget, teamPlayers[i].transform.position - transform.position);
+					if(targetPlayerDirectionScore > teamPlayerAngle)
 					{
 						targetPlayerDirection = teamPlayers[i].transform.position + targetFactor;
-						targetPlayerDirectionScore = Vector3.Angle(objTarget, teamPlayers[i].transform.position - transform.position);
+						targetPlayerDirectionScore = teamPlayerAngle;
 					}
 				}
 			}
