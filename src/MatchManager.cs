@@ -72,30 +72,30 @@ public class MatchManager : MonoBehaviour {
 			// of 2 * deltaTime per frame. Example with ball x = 2, character x = 6, equal z and
 			// zero X offset: 4.5 + 2 + 2 - 0 + 2 = 10.5.
 			if(gameManager.isMatchPlaying)
-				((Component)UnityEngine.Camera.main.transform.parent).transform.position = Vector3.Lerp(((Component)UnityEngine.Camera.main.transform.parent).transform.position, 
+				Camera.main.transform.parent.transform.position = Vector3.Lerp(Camera.main.transform.parent.transform.position, 
 				                                                                                        new Vector3(
 					//Em relação ao eixo X posiciona-se a partir da posição do menor valor, posição da bola ou posição do jogador em X
 					4.5f + (GameManager.instance.ballObject.transform.position.x < 
-				        ((Component)gameManager.characterBehaviourAway).transform.position.x ? 
+				        gameManager.characterBehaviourAway.transform.position.x ? 
 				        GameManager.instance.ballObject.transform.position.x : 
-				        ((Component)gameManager.characterBehaviourAway).transform.position.x) + 
+				        gameManager.characterBehaviourAway.transform.position.x) + 
 					//Soma metade da distancia absoluta entre a posição do jogador e a posição da bola em X
-					Mathf.Abs((((Component)gameManager.characterBehaviourAway).transform.position.x - 
-					           GameManager.instance.ballObject.transform.position.x)) / 2.0f - 
+					Mathf.Abs(gameManager.characterBehaviourAway.transform.position.x - 
+					           GameManager.instance.ballObject.transform.position.x) / 2.0f - 
 					//Subtrai pelo offset de câmera configurado em X
 					GameManager.instance.cameraParentOffset.x +
 					//Soma metade da distancia entre a posição do jogador e a posição da bola
-					((((Component)gameManager.characterBehaviourAway).transform.position - GameManager.instance.ballObject.transform.position).magnitude /2.0f),
+					((gameManager.characterBehaviourAway.transform.position - GameManager.instance.ballObject.transform.position).magnitude /2.0f),
 					//Em relação ao eixo Y soma 14.5 de altura da camera com a metade da distancia entre o jogador e a bola
-					14.5f + ((((Component)gameManager.characterBehaviourAway).transform.position - GameManager.instance.ballObject.transform.position)).magnitude /2.0f,
+					14.5f + (gameManager.characterBehaviourAway.transform.position - GameManager.instance.ballObject.transform.position).magnitude /2.0f,
 					//Em relação ao eixo Z posiciona-se a partir da posição do menor valor, posição da bola ou posição do jogador em Z
 				    (GameManager.instance.ballObject.transform.position.z < 
-				 	((Component)gameManager.characterBehaviourAway).transform.position.z ? 
+				 	gameManager.characterBehaviourAway.transform.position.z ? 
 				 	GameManager.instance.ballObject.transform.position.z : 
-				 	((Component)gameManager.characterBehaviourAway).transform.position.z) + 
+				 	gameManager.characterBehaviourAway.transform.position.z) + 
 					//Soma metade da distancia absoluta entre a posição do jogador e a posição da bola em Z
-					Mathf.Abs((((Component)gameManager.characterBehaviourAway).transform.position.z - 
-					           GameManager.instance.ballObject.transform.position.z)) / 2.0f - 
+					Mathf.Abs(gameManager.characterBehaviourAway.transform.position.z - 
+					           GameManager.instance.ballObject.transform.position.z) / 2.0f - 
 					//Subtrai pelo offset de câmera configurado em Z
 					GameManager.instance.cameraParentOffset.z), 
 					2.0f * Time.deltaTime);
@@ -103,30 +103,30 @@ public class MatchManager : MonoBehaviour {
 		else
 		{
 			if(gameManager.isMatchPlaying)
-				((Component)UnityEngine.Camera.main.transform.parent).transform.position = Vector3.Lerp(((Component)UnityEngine.Camera.main.transform.parent).transform.position, 
+				Camera.main.transform.parent.transform.position = Vector3.Lerp(Camera.main.transform.parent.transform.position, 
 				                                                                                        new Vector3(
 					//Em relação ao eixo X posiciona-se a partir da posição do menor valor, posição da bola ou posição do jogador em X
 					4.5f + (GameManager.instance.ballObject.transform.position.x < 
-					        ((Component)gameManager.characterBehaviourHome).transform.position.x ? 
+					        gameManager.characterBehaviourHome.transform.position.x ? 
 					        GameManager.instance.ballObject.transform.position.x : 
-					        ((Component)gameManager.characterBehaviourHome).transform.position.x) + 
+					        gameManager.characterBehaviourHome.transform.position.x) + 
 					//Soma metade da distancia absoluta entre a posição do jogador e a posição da bola em X
-					Mathf.Abs((((Component)gameManager.characterBehaviourHome).transform.position.x - 
-					           GameManager.instance.ballObject.transform.position.x)) / 2.0f - 
+					Mathf.Abs(gameManager.characterBehaviourHome.transform.position.x - 
+					           GameManager.instance.ballObject.transform.position.x) / 2.0f - 
 					//Subtrai pelo offset de câmera configurado em X
 					GameManager.instance.cameraParentOffset.x +
 					//Soma metade da distancia entre a posição do jogador e a posição da bola
-					((((Component)gameManager.characterBehaviourHome).transform.position - GameManager.instance.ballObject.transform.position).magnitude /2.0f),
+					((gameManager.characterBehaviourHome.transform.position - GameManager.instance.ballObject.transform.position).magnitude /2.0f),
 					//Em relação ao eixo Y soma 14.5 de altura da camera com um quarto da distancia entre o jogador e a bola
-					14.5f + ((((Component)gameManager.characterBehaviourHome).transform.position - GameManager.instance.ballObject.transform.position)).magnitude /4.0f,
+					14.5f + (gameManager.characterBehaviourHome.transform.position - GameManager.instance.ballObject.transform.position).magnitude /4.0f,
 					//Em relação ao eixo Z posiciona-se a partir da posição do menor valor, posição da bola ou posição do jogador em Z
 				    (GameManager.instance.ballObject.transform.position.z < 
-				 ((Component)gameManager.characterBehaviourHome).transform.position.z ? 
+				 gameManager.characterBehaviourHome.transform.position.z ? 
 				 GameManager.instance.ballObject.transform.position.z : 
-				 ((Component)gameManager.characterBehaviourHome).transform.position.z) + 
+				 gameManager.characterBehaviourHome.transform.position.z) + 
 					//Soma metade da distancia absoluta entre a posição do jogador e a posição da bola em Z
-					Mathf.Abs((((Component)gameManager.characterBehaviourHome).transform.position.z - 
-					           GameManager.instance.ballObject.transform.position.z)) / 2.0f - 
+					Mathf.Abs(gameManager.characterBehaviourHome.transform.position.z - 
+					           GameManager.instance.ballObject.transform.position.z) / 2.0f - 
 					//Subtrai pelo offset de câmera configurado em Z
 					GameManager.instance.cameraParentOffset.z), 
 					2.0f * Time.deltaTime);
