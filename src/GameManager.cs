@@ -399,9 +399,9 @@ public class GameManager : MonoBehaviour {
         }
         // Hands the D-pad input from the match joysticks to the training joystick before the level
         // starts.
-        ETCSingleton<ETCInput>.instance.UnRegisterControl(guiManager.JoysticObjectHome.GetComponentInChildren<ETCDPad>());
-        ETCSingleton<ETCInput>.instance.UnRegisterControl(guiManager.JoysticObjectAway.GetComponentInChildren<ETCDPad>());
-        ETCSingleton<ETCInput>.instance.RegisterControl(guiManager.JoysticObjectTraining.GetComponentInChildren<ETCDPad>());
+        ETCInput.instance.UnRegisterControl(guiManager.JoysticObjectHome.GetComponentInChildren<ETCDPad>());
+        ETCInput.instance.UnRegisterControl(guiManager.JoysticObjectAway.GetComponentInChildren<ETCDPad>());
+        ETCInput.instance.RegisterControl(guiManager.JoysticObjectTraining.GetComponentInChildren<ETCDPad>());
         if (currentTraining == 0) {
             trainingALevels[level].SetActive(true);
             trainingALevels[level].GetComponent<TrainingLevel>().ResetPositions();
@@ -892,10 +892,10 @@ public class GameManager : MonoBehaviour {
             // Records the final top 8 of each of leagues 0 to 9, so each league needs at least 8
             // ranked teams.
             for (int k = 0; k < 10; k++) {
-                List<DataManager.Rank> LR = dataManager.Ranks(k);
+                List<DataManager.Rank> leagueRanks = dataManager.Ranks(k);
                 for (int i = 0; i < 8; i++) {
 
-                    dataManager.AddLastStanding(k, LR[i].TeamID, i);
+                    dataManager.AddLastStanding(k, leagueRanks[i].TeamID, i);
                 }
             }
             //trophy per competition
@@ -1042,8 +1042,8 @@ public class GameManager : MonoBehaviour {
             WorldBonus = WorldBonus
         });
         // Every offer reuses the same pay figures. Only team and league differ.
-        TeamName = dataManager.Teams((int)(LeagueContractID[0]))[(int)(TeamContractAID[1])].TeamName;
-        TeamID = dataManager.Teams((int)(LeagueContractID[0]))[(int)(TeamContractAID[1])].TeamID;
+        TeamName = dataManager.Teams(LeagueContractID[0])[TeamContractAID[1]].TeamName;
+        TeamID = dataManager.Teams(LeagueContractID[0])[TeamContractAID[1]].TeamID;
         LeagueID = LeagueContractID[0];
         LeagueName = dataManager.Leagues()[LeagueContractID[0]].LeagueName;
 
@@ -1060,8 +1060,8 @@ public class GameManager : MonoBehaviour {
             CupBonus = CupBonus,
             WorldBonus = WorldBonus
         });
-        TeamName = dataManager.Teams((int)(LeagueContractID[1]))[(int)(TeamContractBID[0])].TeamName;
-        TeamID = dataManager.Teams((int)(LeagueContractID[1]))[(int)(TeamContractBID[0])].TeamID;
+        TeamName = dataManager.Teams(LeagueContractID[1])[TeamContractBID[0]].TeamName;
+        TeamID = dataManager.Teams(LeagueContractID[1])[TeamContractBID[0]].TeamID;
         LeagueID = LeagueContractID[1];
         LeagueName = dataManager.Leagues()[LeagueContractID[1]].LeagueName;
 
@@ -1078,8 +1078,8 @@ public class GameManager : MonoBehaviour {
             CupBonus = CupBonus,
             WorldBonus = WorldBonus
         });
-        TeamName = dataManager.Teams((int)(LeagueContractID[2]))[(int)(TeamContractCID[0])].TeamName;
-        TeamID = dataManager.Teams((int)(LeagueContractID[2]))[(int)(TeamContractCID[0])].TeamID;
+        TeamName = dataManager.Teams(LeagueContractID[2])[TeamContractCID[0]].TeamName;
+        TeamID = dataManager.Teams(LeagueContractID[2])[TeamContractCID[0]].TeamID;
         LeagueID = LeagueContractID[2];
         LeagueName = dataManager.Leagues()[LeagueContractID[2]].LeagueName; ContractInfos.Add(new ContractInfo {
         TeamName = TeamName,
@@ -1094,8 +1094,8 @@ public class GameManager : MonoBehaviour {
             CupBonus = CupBonus,
             WorldBonus = WorldBonus
         });
-        TeamName = dataManager.Teams((int)(LeagueContractID[3]))[(int)(TeamContractDID[0])].TeamName;
-        TeamID = dataManager.Teams((int)(LeagueContractID[3]))[(int)(TeamContractDID[0])].TeamID;
+        TeamName = dataManager.Teams(LeagueContractID[3])[TeamContractDID[0]].TeamName;
+        TeamID = dataManager.Teams(LeagueContractID[3])[TeamContractDID[0]].TeamID;
         LeagueID = LeagueContractID[3];
         LeagueName = dataManager.Leagues()[LeagueContractID[3]].LeagueName; ContractInfos.Add(new ContractInfo {
         TeamName = TeamName,
@@ -1110,8 +1110,8 @@ public class GameManager : MonoBehaviour {
             CupBonus = CupBonus,
             WorldBonus = WorldBonus
         });
-        TeamName = dataManager.Teams((int)(LeagueContractID[4]))[(int)(TeamContractEID[0])].TeamName;
-        TeamID = dataManager.Teams((int)(LeagueContractID[4]))[(int)(TeamContractEID[0])].TeamID;
+        TeamName = dataManager.Teams(LeagueContractID[4])[TeamContractEID[0]].TeamName;
+        TeamID = dataManager.Teams(LeagueContractID[4])[TeamContractEID[0]].TeamID;
         LeagueID = LeagueContractID[4];
         LeagueName = dataManager.Leagues()[LeagueContractID[4]].LeagueName; 
 
