@@ -33,23 +33,23 @@ public class UIViewport : MonoBehaviour
 		{
 			if (topLeft.gameObject.activeInHierarchy)
 			{
-				Vector3 position = sourceCamera.WorldToScreenPoint(topLeft.position);
-				Vector3 position2 = sourceCamera.WorldToScreenPoint(bottomRight.position);
+				Vector3 topLeftPoint = sourceCamera.WorldToScreenPoint(topLeft.position);
+				Vector3 bottomRightPoint = sourceCamera.WorldToScreenPoint(bottomRight.position);
 				// Screen y grows upward, so bottomRight gives the rect's bottom edge. Example on
 				// 1000x1000: topLeft (100,500), bottomRight (300,200) gives rect (0.1, 0.2, 0.2,
 				// 0.3).
-				Rect rect = new Rect(position.x / (float)Screen.width, position2.y / (float)Screen.height, (position2.x - position.x) / (float)Screen.width, (position.y - position2.y) / (float)Screen.height);
+				Rect rect = new Rect(topLeftPoint.x / Screen.width, bottomRightPoint.y / Screen.height, (bottomRightPoint.x - topLeftPoint.x) / Screen.width, (topLeftPoint.y - bottomRightPoint.y) / Screen.height);
 				// The orthographic size scales with the rect height, so with 0.3 and fullSize 1 it
 				// becomes 0.3.
-				float num = fullSize * rect.height;
+				float size = fullSize * rect.height;
 				// Only assigns when the value differs.
 				if (rect != mCam.rect)
 				{
 					mCam.rect = rect;
 				}
-				if (mCam.orthographicSize != num)
+				if (mCam.orthographicSize != size)
 				{
-					mCam.orthographicSize = num;
+					mCam.orthographicSize = size;
 				}
 				mCam.enabled = true;
 			}
