@@ -682,10 +682,10 @@ public class GUIManager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Despite its name, this shows newGameState after waitTime seconds. Showing it also hides
-	/// whatever gameState is at that moment.
+	/// Shows newGameState after waitTime seconds. Showing it also hides whatever gameState is at
+	/// that moment.
 	/// </summary>
-	public IEnumerator HideGUITimer(GameState newGameState, float waitTime){
+	public IEnumerator ShowGUITimer(GameState newGameState, float waitTime){
 		yield return new WaitForSeconds(waitTime);
 		ShowGUI(newGameState);
 	}
@@ -708,11 +708,11 @@ public class GUIManager : MonoBehaviour {
 		int newsB = newsManager.GetNewsID(NewsBTags[0], NewsBTags[1], NewsBTags[2], NewsBTags[3], NewsBTags[4]);
 		int newsC = newsManager.GetNewsID(NewsCTags[0], NewsCTags[1], NewsCTags[2], NewsCTags[3], NewsCTags[4]);
 
-		List<NewsManager.News> array = newsManager.NewsList();
+		List<NewsManager.News> newsList = newsManager.NewsList();
 
-		NewsALabel.text = newsManager.CustomFieldsReplace(Localization.Get(array[newsA].NewsKey), gameManager.currentLeagueID);
-		NewsBLabel.text = newsManager.CustomFieldsReplace(Localization.Get(array[newsB].NewsKey), gameManager.currentLeagueID);
-		NewsCLabel.text = newsManager.CustomFieldsReplace(Localization.Get(array[newsC].NewsKey), gameManager.currentLeagueID);
+		NewsALabel.text = newsManager.CustomFieldsReplace(Localization.Get(newsList[newsA].NewsKey), gameManager.currentLeagueID);
+		NewsBLabel.text = newsManager.CustomFieldsReplace(Localization.Get(newsList[newsB].NewsKey), gameManager.currentLeagueID);
+		NewsCLabel.text = newsManager.CustomFieldsReplace(Localization.Get(newsList[newsC].NewsKey), gameManager.currentLeagueID);
 
 		// The placeholder words weeknumber and seasonnumber are replaced by CustomFieldsReplace
 		// for the current league.
@@ -1017,22 +1017,22 @@ public class GUIManager : MonoBehaviour {
 			// CompetitionsCalendar is indexed by Week() - 1, so Week() must be at least 1 here.
 			if(CompetitionList[dataManager.Week() - 1].Competition == "cup"){
 				ShowGUI(GameState.CupOpening);
-				StartCoroutine(HideGUITimer(GameState.Championships, 3.0f));
+				StartCoroutine(ShowGUITimer(GameState.Championships, 3.0f));
 				// The tables are filled one second after the opening appears, before Championships
 				// becomes visible at three seconds.
 				StartCoroutine(UpdateTableLagCorrection(dataManager.PlayerLeagueID()));
 			} else if(CompetitionList[dataManager.Week() - 1].Competition == "league"){
 				ShowGUI(GameState.LeagueOpening);
-				StartCoroutine(HideGUITimer(GameState.Championships, 3.0f));
+				StartCoroutine(ShowGUITimer(GameState.Championships, 3.0f));
 				StartCoroutine(UpdateTableLagCorrection(dataManager.PlayerLeagueID()));
 			} else if(CompetitionList[dataManager.Week() - 1].Competition == "world"){
 				ShowGUI(GameState.WorldOpening);
-				StartCoroutine(HideGUITimer(GameState.Championships, 3.0f));
+				StartCoroutine(ShowGUITimer(GameState.Championships, 3.0f));
 				// The world competition always uses table id 10 instead of the player's league.
 				StartCoroutine(UpdateTableLagCorrection(10));
 			} else if(CompetitionList[dataManager.Week() - 1].Competition == "end"){
 				ShowGUI(GameState.AwardOpening);
-				StartCoroutine(HideGUITimer(GameState.Championships, 3.0f));
+				StartCoroutine(ShowGUITimer(GameState.Championships, 3.0f));
 				StartCoroutine(UpdateTableLagCorrection(dataManager.PlayerLeagueID()));
 			} 
 			StartCoroutine(CheckForMatches());
@@ -1042,7 +1042,7 @@ public class GUIManager : MonoBehaviour {
 			bool footinder = System.Array.IndexOf(dataManager.footinderWeeks, dataManager.Week()) >= 0;
 			if(footzap) FootzapInit();
 			if(footzap || footinder) gameStateNext = GameState.DayOffMenu;
-			StartCoroutine(HideGUITimer(footzap ? GameState.Footzap : footinder ? GameState.Footinder : GameState.DayOffMenu, 2.0f));
+			StartCoroutine(ShowGUITimer(footzap ? GameState.Footzap : footinder ? GameState.Footinder : GameState.DayOffMenu, 2.0f));
 		}
 
 		Camera.main.gameObject.GetComponent<Animator>().SetTrigger("CameraFlyA");
@@ -1071,8 +1071,8 @@ public class GUIManager : MonoBehaviour {
 
 		// Whole minutes and the remaining seconds, each padded to two digits. For example, 754 s
 		// shows "12:34".
-		firstPart = ((int)(intSeconds / 60) < 10 ? "0" : string.Empty) + ((int)(intSeconds / 60)).ToString();
-		secondPart = ((int)(intSeconds - (int)(intSeconds / 60) * 60) < 10 ? "0" : string.Empty) + ((int)(intSeconds - (int)(intSeconds / 60) * 60)).ToString();
+		firstPart = (intSeconds / 60 < 10 ? "0" : string.Empty) + (intSeconds / 60).ToString();
+		secondPart = (intSeconds - intSeconds / 60 * 60 < 10 ? "0" : string.Empty) + (intSeconds - intSeconds / 60 * 60).ToString();
 		MatchTimeLabel.text = firstPart + ":" + secondPart;
 
 		if(intSeconds == 0) MatchTimeLabel.text = "00:00";
@@ -1086,13 +1086,13 @@ public class GUIManager : MonoBehaviour {
 		// "02:05" and 75 shows "01:15".
 		if(intSeconds > 119) {
 			firstPart = "02";
-			secondPart = ((int)(intSeconds - 120) < 10 ? "0" : string.Empty) + ((int)(intSeconds - 120)).ToString();
+			secondPart = (intSeconds - 120 < 10 ? "0" : string.Empty) + (intSeconds - 120).ToString();
 		} else if(intSeconds > 59) {
 			firstPart = "01";
-			secondPart = ((int)(intSeconds - 60) < 10 ? "0" : string.Empty) + ((int)(intSeconds - 60)).ToString();
+			secondPart = (intSeconds - 60 < 10 ? "0" : string.Empty) + (intSeconds - 60).ToString();
 		} else if(intSeconds > 0) {
 			firstPart = "00";
-			secondPart = ((int)(intSeconds) < 10 ? "0" : string.Empty) + ((int)(intSeconds)).ToString();
+			secondPart = (intSeconds < 10 ? "0" : string.Empty) + intSeconds.ToString();
 		}
 
 		TrainingTimeLabel.text = firstPart + ":" + secondPart;
@@ -1365,8 +1365,8 @@ public class GUIManager : MonoBehaviour {
 		// and starts at 50%/50%. For example, 10 home and 4 away passes give 18/30 = 60% and 12/30
 		// = 40%.
 		float passes = matchManager.homePasses + matchManager.awayPasses + 16;
-		float passesHomePercentual = Mathf.RoundToInt(((float)matchManager.homePasses + 8) / passes * 100);
-		float passesAwayPercentual = Mathf.RoundToInt(((float)matchManager.awayPasses + 8) / passes * 100);
+		float passesHomePercentual = Mathf.RoundToInt((matchManager.homePasses + 8) / passes * 100);
+		float passesAwayPercentual = Mathf.RoundToInt((matchManager.awayPasses + 8) / passes * 100);
 		MatchStatsHomeLabel[0].text = matchManager.homeScore.ToString();
 		MatchStatsHomeLabel[1].text = matchManager.homeShoots.ToString();
 		MatchStatsHomeLabel[2].text = matchManager.homePasses.ToString();
@@ -1432,13 +1432,12 @@ public class GUIManager : MonoBehaviour {
 		TrainingResultDefenseLevelLabel.text = Mathf.FloorToInt(dataManager.PlayerDefense()/100.0f).ToString();
 		TrainingResultControlLevelLabel.text = Mathf.FloorToInt(dataManager.PlayerControl()/100.0f).ToString();
 		TrainingResultPassLevelLabel.text = Mathf.FloorToInt(dataManager.PlayerPass()/100.0f).ToString();
-		// The gains are whole ints already; FloorToInt leaves them unchanged.
-		TrainingResultShootTitleLabel.text = "Shoot (+" + Mathf.FloorToInt(valuesAdded[0]).ToString() + "%)";
-		TrainingResultStaminaTitleLabel.text = "Stamina (+" + Mathf.FloorToInt(valuesAdded[1]).ToString() + "%)";
-		TrainingResultSpeedTitleLabel.text = "Speed (+" + Mathf.FloorToInt(valuesAdded[2]).ToString() + "%)";
-		TrainingResultDefenseTitleLabel.text = "Defense (+" + Mathf.FloorToInt(valuesAdded[3]).ToString() + "%)";
-		TrainingResultControlTitleLabel.text = "Control (+" + Mathf.FloorToInt(valuesAdded[4]).ToString() + "%)";
-		TrainingResultPassTitleLabel.text = "Pass (+" + Mathf.FloorToInt(valuesAdded[5]).ToString() + "%)";
+		TrainingResultShootTitleLabel.text = "Shoot (+" + valuesAdded[0].ToString() + "%)";
+		TrainingResultStaminaTitleLabel.text = "Stamina (+" + valuesAdded[1].ToString() + "%)";
+		TrainingResultSpeedTitleLabel.text = "Speed (+" + valuesAdded[2].ToString() + "%)";
+		TrainingResultDefenseTitleLabel.text = "Defense (+" + valuesAdded[3].ToString() + "%)";
+		TrainingResultControlTitleLabel.text = "Control (+" + valuesAdded[4].ToString() + "%)";
+		TrainingResultPassTitleLabel.text = "Pass (+" + valuesAdded[5].ToString() + "%)";
 	}
 
 	public void ContractCustomization(string teamName, string leagueName, int salary, int goalBonus, int winBonus, int defenseBonus, int leagueBonus, int cupBonus, int worldBonus){
