@@ -143,19 +143,19 @@ public class SoccerPlayerBehaviour : MonoBehaviour {
 			justHitBall = false;
 		}
 
-		// Nearest opponent is searched only within 20 units; if none is closer, teamPlayerPos
+		// Nearest opponent is searched only within 20 units; if none is closer, otherPlayerPos
 		// stays at the origin and man-marking aims near the origin.
-		float teamPlayerMinDistances = 20f;
-		Vector3 teamPlayerPos = Vector3.zero;
+		float otherPlayerMinDistance = 20f;
+		Vector3 otherPlayerPos = Vector3.zero;
 		for (var i = 0; i < otherPlayers.Length; i++)
 		{
-			if((otherPlayers[i].transform.position - transform.position).magnitude < teamPlayerMinDistances)
+			if((otherPlayers[i].transform.position - transform.position).magnitude < otherPlayerMinDistance)
 			{
-				teamPlayerMinDistances = (otherPlayers[i].transform.position - transform.position).magnitude;
-				teamPlayerPos = otherPlayers[i].transform.position;
+				otherPlayerMinDistance = (otherPlayers[i].transform.position - transform.position).magnitude;
+				otherPlayerPos = otherPlayers[i].transform.position;
 			}
 		}
-		otherPlayersMinDistances = teamPlayerMinDistances;
+		otherPlayersMinDistances = otherPlayerMinDistance;
 
 		if (playerVel.magnitude > 0.4f) {
 			soccerPlayerAnimator.SetTrigger ("corrida");
@@ -241,7 +241,7 @@ public class SoccerPlayerBehaviour : MonoBehaviour {
 					if (recalculateTarget && !recoveringFromTouch) {
 						// Marks from 2 units on the side toward this team's own end; the small x
 						// and y offsets keep the target off the opponent's exact position.
-						targetPosition = (teamPlayerPos + new Vector3 (0.2f, 0.2f, isAway ? 2.0f : -2.0f));
+						targetPosition = (otherPlayerPos + new Vector3 (0.2f, 0.2f, isAway ? 2.0f : -2.0f));
 						recalculateTarget = false;
 					}
 				} else {
@@ -577,8 +577,8 @@ public class SoccerPlayerBehaviour : MonoBehaviour {
 		Vector3 direction = Vector3.Cross(Vector3.up,(objTarget - transform.position));
 
 		float ballAngle = Vector3.Angle (playerVel, (objTarget - transform.position));
-		float angle = Mathf.Sign(Vector3.Dot(playerVel, direction));
-		ballAngle = ballAngle * angle;
+		float angleSign = Mathf.Sign(Vector3.Dot(playerVel, direction));
+		ballAngle = ballAngle * angleSign;
 
 		ballTouchs ++;
 
@@ -781,8 +781,8 @@ public class SoccerPlayerBehaviour : MonoBehaviour {
 
 			Vector3 direction = Vector3.Cross(Vector3.up,(targetPlayerDirection - transform.position));
 			float ballAngle = Vector3.Angle (objTarget, (targetPlayerDirection - transform.position));
-			float angle = Mathf.Sign(Vector3.Dot(objTarget, direction));
-			ballAngle = ballAngle * angle;
+			float angleSign = Mathf.Sign(Vector3.Dot(objTarget, direction));
+			ballAngle = ballAngle * angleSign;
 
 			Vector3 passForce = Vector3.zero;
 
@@ -861,8 +861,8 @@ public class SoccerPlayerBehaviour : MonoBehaviour {
 			// speed 5.
 			Vector3 direction = Vector3.Cross(Vector3.up, objTarget);
 			float ballAngle = Vector3.Angle (playerVel, objTarget);
-			float angle = Mathf.Sign(Vector3.Dot(playerVel, direction));
-			ballAngle = ballAngle * angle;
+			float angleSign = Mathf.Sign(Vector3.Dot(playerVel, direction));
+			ballAngle = ballAngle * angleSign;
 			
 			if (ballAngle > 85f) {
 				objTarget = Quaternion.Euler (new Vector3 (0f, -85f, 0f)) * playerVel;
@@ -924,19 +924,19 @@ public class SoccerPlayerBehaviour : MonoBehaviour {
 
 	public GameObject GetTeamPlayerClosestToBall()
 	{
-		GameObject closestOtherPlayerToBall;
-		float closestOtherPlayerToBallDistance = teamPlayers [0].GetComponent<SoccerPlayerBehaviour> ().ballDistance;
-		int closestOtherPlayerToBallIndex = 0;
+		GameObject closestTeamPlayerToBall;
+		float closestTeamPlayerToBallDistance = teamPlayers [0].GetComponent<SoccerPlayerBehaviour> ().ballDistance;
+		int closestTeamPlayerToBallIndex = 0;
 
 		// Only the first four teammates are checked.
 		for (int i = 0; i < 4; i++) {
-			if (teamPlayers [i].GetComponent<SoccerPlayerBehaviour> ().ballDistance < closestOtherPlayerToBallDistance) {
-				closestOtherPlayerToBallIndex = i;
-				closestOtherPlayerToBallDistance = teamPlayers [i].GetComponent<SoccerPlayerBehaviour> ().ballDistance;
+			if (teamPlayers [i].GetComponent<SoccerPlayerBehaviour> ().ballDistance < closestTeamPlayerToBallDistance) {
+				closestTeamPlayerToBallIndex = i;
+				closestTeamPlayerToBallDistance = teamPlayers [i].GetComponent<SoccerPlayerBehaviour> ().ballDistance;
 			}
 		}
-		closestOtherPlayerToBall = teamPlayers [closestOtherPlayerToBallIndex];
-		return closestOtherPlayerToBall;
+		closestTeamPlayerToBall = teamPlayers [closestTeamPlayerToBallIndex];
+		return closestTeamPlayerToBall;
 	}
 	
 	public GameObject GetTeamOtherClosestToBall()
