@@ -92,10 +92,8 @@ public class InterviewManager : MonoBehaviour {
 	/// </summary>
 	public Interview RandomInterview()
 	{
-		Interview i;
 		List<Interview> interviews = Interviews ();
-		i = interviews [Random.Range (0, interviews.Count)];
-		return i;
+		return interviews [Random.Range (0, interviews.Count)];
 	}
 
 	/// <summary>
