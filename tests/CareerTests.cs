@@ -24,7 +24,7 @@ public class CareerTests
     }
 
     [Fact]
-    public void J1_Launch()
+    public void Launch()
     {
         Play.Start();
         GUIManager gui = Scene.Gui;
@@ -39,7 +39,7 @@ public class CareerTests
     }
 
     [Fact]
-    public void J2_NewCareer()
+    public void NewCareer()
     {
         Play.Start();
         Play.Press(ClickType.NewGame);
@@ -74,7 +74,7 @@ public class CareerTests
     }
 
     [Fact]
-    public void J3_MakePlayer()
+    public void MakePlayer()
     {
         Play.Start();
         Play.Press(ClickType.NewGame);
@@ -106,7 +106,7 @@ public class CareerTests
     }
 
     [Fact]
-    public void J4_FirstContract()
+    public void FirstContract()
     {
         Play.Start();
         Play.Press(ClickType.NewGame);
@@ -139,7 +139,7 @@ public class CareerTests
     }
 
     [Fact]
-    public void J5_ContinueCareer()
+    public void ContinueCareer()
     {
         Play.Start();
         Play.Career(3);
@@ -172,7 +172,7 @@ public class CareerTests
     }
 
     [Fact]
-    public void J6_Tables()
+    public void Tables()
     {
         Play.Start();
         Play.Career(3);
@@ -214,7 +214,7 @@ public class CareerTests
     }
 
     [Fact]
-    public void J21_LanguageScreen()
+    public void LanguageScreen()
     {
         Play.Start();
         GUIManager gui = Scene.Gui;
@@ -229,7 +229,7 @@ public class CareerTests
     }
 
     [Fact]
-    public void J22_NoticesAndNavigation()
+    public void NoticesAndNavigation()
     {
         Play.Start();
         Play.Career(3);
@@ -271,7 +271,7 @@ public class CareerTests
     }
 
     [Fact]
-    public void J24_ViewportCamera()
+    public void ViewportCamera()
     {
         Play.Start();
         Camera cam = Scene.ViewportCamera;

@@ -71,7 +71,7 @@ public class MatchTests
     }
 
     [Fact]
-    public void J7_MatchDay()
+    public void MatchDay()
     {
         Play.Start(7);
         Play.Career(3);
@@ -154,7 +154,7 @@ public class MatchTests
     }
 
     [Fact]
-    public void J8_CupTie()
+    public void CupTie()
     {
         Play.Start(8);
         Play.Career(3);
@@ -205,7 +205,7 @@ public class MatchTests
     }
 
     [Fact]
-    public void J19_Ads()
+    public void Ads()
     {
         string output = Play.Output(() =>
         {
@@ -244,7 +244,7 @@ public class MatchTests
     }
 
     [Fact]
-    public void J23_Sound()
+    public void Sound()
     {
         Play.Start(23);
         Play.Career(3);

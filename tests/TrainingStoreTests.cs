@@ -16,7 +16,7 @@ public class TrainingStoreTests
     }
 
     [Fact]
-    public void J14_Training()
+    public void Training()
     {
         Play.Start();
         Play.Career();
@@ -115,7 +115,7 @@ public class TrainingStoreTests
     }
 
     [Fact]
-    public void J15_Physio()
+    public void Physio()
     {
         Play.Start();
         Play.Career();
@@ -132,7 +132,7 @@ public class TrainingStoreTests
     }
 
     [Fact]
-    public void J16_PlayerStats()
+    public void PlayerStats()
     {
         Play.Start();
         Play.Career(3);
@@ -164,7 +164,7 @@ public class TrainingStoreTests
     }
 
     [Fact]
-    public void J17_Store()
+    public void Store()
     {
         Play.Start();
         Play.Career();
@@ -204,7 +204,7 @@ public class TrainingStoreTests
     }
 
     [Fact]
-    public void J18_Market()
+    public void Market()
     {
         Play.Start();
         Play.Career();

@@ -61,7 +61,7 @@ public class WeekTests
     }
 
     [Fact]
-    public void J9_Newspaper()
+    public void Newspaper()
     {
         Play.Start();
         Play.Career(3);
@@ -96,7 +96,7 @@ public class WeekTests
     }
 
     [Fact]
-    public void J10_Interview()
+    public void Interview()
     {
         // Week 15 is league round 7 and an interview week, after two cup rounds.
         CareerAt(15, 0);
@@ -125,7 +125,7 @@ public class WeekTests
     }
 
     [Fact]
-    public void J11_DayOff()
+    public void DayOff()
     {
         CareerAt(1, 1);
         StoreInventory.GiveItem("currency_main", 2000);
@@ -158,7 +158,7 @@ public class WeekTests
     }
 
     [Fact]
-    public void J12_Footzap()
+    public void Footzap()
     {
         // Week 3 is a Footzap week; the chat is always the first dialog.
         CareerAt(3, 1);
@@ -189,7 +189,7 @@ public class WeekTests
     }
 
     [Fact]
-    public void J13_Footinder()
+    public void Footinder()
     {
         CareerAt(4, 1);
         Play.Press(ClickType.ContinueGame);
@@ -200,7 +200,7 @@ public class WeekTests
     }
 
     [Fact]
-    public void J20_SeasonEnd()
+    public void SeasonEnd()
     {
         // A played season; the player's club tops league 3 and wins its cup final 1-0 at home.
         // Then a renewal, and again a move to another club.
